@@ -1,0 +1,10 @@
+using UnityEngine;
+public enum AndroidDialogResult
+{
+	YES,
+	NO,
+	RATED,
+	REMIND,
+	DECLINED,
+	CLOSED
+}

@@ -1,0 +1,5 @@
+public enum GooglePurchaseState {
+	PURCHASED,
+	CANCELED,
+	REFUNDED
+}
