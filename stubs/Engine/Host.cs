@@ -1,0 +1,164 @@
+// Stand-in for the Unity player itself: the host registers a builder for each scene, starts one,
+// and drives frames and input from a script of lines; `screen` prints what a player would see.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using UnityEngine.UI;
+
+namespace UnityEngine
+{
+	public static class Host
+	{
+		public static void Register(string scene, Action build) { Runtime.builders[scene] = build; }
+
+		// A prefab: an object kept out of the running scene; instances made from it are live.
+		public static GameObject Prefab(string name) { return new GameObject(name) { isPrefab = true }; }
+
+		public static string scene { get { return Runtime.sceneName; } }
+		public static bool quit { get { return Application.quit; } }
+
+		// Clears the running scene, time and input, so that a test starts as the program does.
+		public static void Reset()
+		{
+			foreach (var go in Runtime.objects.ToArray()) if (go.transform.parent == null) go.DestroyNow();
+			Runtime.objects.Clear();
+			Runtime.behaviours.Clear();
+			Runtime.pendingAwake.Clear();
+			Runtime.destroyQueue.Clear();
+			Runtime.delayedDestroy.Clear();
+			Runtime.pendingScene = null;
+			Runtime.pendingAsync = null;
+			Runtime.sceneName = "";
+			Time.frameCount = 0;
+			Input.EndFrame();
+			Input.mouse = false;
+			Application.quit = false;
+			PlayerPrefs.Reload();
+		}
+
+		public static void Load(string name) { Runtime.Load(name); }
+		public static void Frames(int n) { for (int i = 0; i < n && !Application.quit; i++) Runtime.Frame(); }
+		public static void Seconds(float s) { Frames(Mathf.RoundToInt(s / Time.deltaTime)); }
+
+		public static void Key(KeyCode k)
+		{
+			Input.keys.Add(k);
+			Input.keysDown.Add(k);
+			Frames(1);
+		}
+		public static void Tap(float x, float y)
+		{
+			Press(x, y);
+			Release();
+		}
+		public static void Swipe(float x1, float y1, float x2, float y2)
+		{
+			Press(x1, y1);
+			Input.mousePosition = new Vector3(x2, y2, 0);
+			Frames(1);
+			Release();
+		}
+		static void Press(float x, float y)
+		{
+			Input.mousePosition = new Vector3(x, y, 0);
+			Input.mouse = Input.mouseDown = true;
+			Frames(1);
+		}
+		static void Release()
+		{
+			Input.mouse = false;
+			Input.mouseUp = true;
+			Frames(1);
+		}
+
+		public static void Click(string name)
+		{
+			GameObject go = GameObject.Find(name);
+			if (go == null) { Debug.Log("click: no active object " + name); return; }
+			Button b = go.GetComponent<Button>();
+			if (b != null && b.enabled)
+			{
+				if (b.interactable) b.onClick.Invoke();
+				else Debug.Log("click: " + name + " is disabled");
+				return;
+			}
+			foreach (var c in go.components.ToArray())
+				if (c is MonoBehaviour mb && mb.live) { mb.Send("OnClick"); mb.Send("OnMouseDown"); }
+		}
+
+		public static void SetToggle(string name, bool on)
+		{
+			GameObject go = GameObject.Find(name);
+			Toggle t = go != null ? go.GetComponent<Toggle>() : null;
+			if (t == null) Debug.Log("toggle: no active toggle " + name);
+			else t.isOn = on;
+		}
+
+		public static string Where(string name)
+		{
+			GameObject go = GameObject.Find(name);
+			if (go == null) return name + ": not found";
+			Vector3 p = go.transform.position;
+			return string.Format(CultureInfo.InvariantCulture, "{0}: ({1:F2}, {2:F2}, {3:F2}) yaw {4:F0}", name, p.x, p.y, p.z, go.transform.eulerAngles.y);
+		}
+
+		public static string ScreenText()
+		{
+			var sb = new StringBuilder("scene " + Runtime.sceneName + "\n");
+			foreach (var go in Runtime.objects.ToArray())
+			{
+				if (!go.activeInHierarchy) continue;
+				foreach (var c in go.components)
+				{
+					if (c is Behaviour be && !be.enabled) continue;
+					switch (c)
+					{
+						case Text t: sb.Append(go.name + ": " + t.text + "\n"); break;
+						case TextMesh tm: sb.Append(go.name + ": " + tm.text + "\n"); break;
+						case Toggle tg: sb.Append("toggle " + go.name + ": " + (tg.isOn ? "on" : "off") + "\n"); break;
+						case Slider s: sb.Append("slider " + go.name + ": " + s.value.ToString("F2", CultureInfo.InvariantCulture) + "\n"); break;
+						case Button b: sb.Append("button " + go.name + (b.interactable ? "" : " (disabled)") + "\n"); break;
+						case AudioSource a when a.isPlaying: sb.Append("audio " + go.name + ": " + (a.clip != null ? a.clip.name : "") + (a.mute ? " (muted)" : "") + "\n"); break;
+					}
+				}
+			}
+			foreach (string g in GUI.drawn) sb.Append("gui " + g + "\n");
+			return sb.ToString();
+		}
+
+		// Runs one line of the input script; false once the run is over.
+		public static bool Command(string line)
+		{
+			string[] w = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+			if (w.Length == 0 || w[0].StartsWith("#")) return !Application.quit;
+			Func<int, float> f = i => float.Parse(w[i], CultureInfo.InvariantCulture);
+			string rest = w.Length > 1 ? line.Trim().Substring(w[0].Length).Trim() : "";
+			switch (w[0])
+			{
+				case "frames": Frames((int)f(1)); break;
+				case "seconds": Seconds(f(1)); break;
+				case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); break;
+				case "tap": Tap(f(1), f(2)); break;
+				case "swipe": Swipe(f(1), f(2), f(3), f(4)); break;
+				case "click": Click(rest); break;
+				case "toggle": SetToggle(string.Join(" ", w.Skip(1).Take(w.Length - 2)), w[w.Length - 1] == "on"); break;
+				case "screen": Debug.output.Write(ScreenText()); break;
+				case "where": Debug.Log(Where(rest)); break;
+				case "scene": Load(rest); break;
+				default: Debug.Log("unknown command: " + line); break;
+			}
+			return !Application.quit;
+		}
+
+		public static void Run(string scene, TextReader input)
+		{
+			Load(scene);
+			string line;
+			while (!Application.quit && (line = input.ReadLine()) != null)
+				if (!Command(line)) break;
+			Debug.output.Write(ScreenText());
+		}
+	}
+}
