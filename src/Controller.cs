@@ -33,7 +33,7 @@ public class Controller : MonoBehaviour {
     private bool mouseClick;
     private bool finalStrip;
     private bool RockBlastDone;
-    public ItemAnimateCol coinRotate;
+    public ItemAnimateCtrl coinRotate;
     
     private const int LEFTSTAND = 1;
     private const int RIGHTSTAND = 2;

@@ -71,7 +71,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeField = true;
-		internal bool isPrefab;
+		internal bool isPrefab, dying;
 		Transform transformField;
 		public string tag = "Untagged";
 		public int layer;
@@ -232,9 +232,11 @@ namespace UnityEngine
 
 		internal override void DestroyNow()
 		{
-			if (destroyed) return;
+			if (destroyed || dying) return;
+			dying = true;
 			foreach (Transform ch in transformField.children.ToArray()) ch.gameObject.DestroyNow();
-			foreach (var c in components.ToArray()) c.DestroyNow();
+			foreach (var c in components.ToArray()) if (!(c is Transform)) c.DestroyNow();
+			transformField.destroyed = true;
 			if (transformField.parent != null) transformField.parent.children.Remove(transformField);
 			destroyed = true;
 			Runtime.objects.Remove(this);
@@ -265,7 +267,7 @@ namespace UnityEngine
 		internal override void DestroyNow()
 		{
 			if (destroyed) return;
-			if (this is Transform && !gameObject.destroyed) { gameObject.DestroyNow(); return; }
+			if (this is Transform) { gameObject.DestroyNow(); return; }
 			if (this is MonoBehaviour mb) mb.Destroyed();
 			destroyed = true;
 			gameObject.components.Remove(this);
