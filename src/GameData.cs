@@ -36,11 +36,11 @@ public static class GameData
 
 	public static string LoadTutorial()
 	{
-		return PlayerPrefs.GetString("Tutorial", string.Empty);
+		return PlayerPrefs.GetString("Tut", string.Empty);
 	}
 
 	public static void SaveTutorial(string val)
 	{
-		PlayerPrefs.SetString("Tutorial", val);
+		PlayerPrefs.SetString("Tut", val);
 	}
 }

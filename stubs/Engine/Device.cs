@@ -41,9 +41,11 @@ namespace UnityEngine
 		{
 			get
 			{
+				// As the player does, reading the data of a failed download logs its error; there is no texture.
+				if (error != null) { Debug.LogError("You are trying to load data from a www stream which had the following error when downloading.\n" + error); return null; }
 				var t = new Texture2D(2, 2);
 				t.name = url;
-				t.LoadImage(error == null ? bytes : null);
+				t.LoadImage(bytes);
 				return t;
 			}
 		}

@@ -1,0 +1,32 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts as the program does: a fresh engine, empty PlayerPrefs, the host's scenes.
+public abstract class SceneTest : IDisposable
+{
+	protected readonly StringWriter log = new StringWriter();
+	readonly string prefs = Path.GetTempFileName();
+
+	protected SceneTest()
+	{
+		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+		Host.Reset();
+		PlayerPrefs.DeleteAll();
+		Debug.output = log;
+		Program.RegisterScenes();
+	}
+
+	protected static GameObject Find(string name) { return GameObject.Find(name); }
+	protected static void Run(string script) { foreach (string line in script.Split('\n')) Host.Command(line); }
+
+	public void Dispose()
+	{
+		Host.Reset();
+		Debug.output = Console.Out;
+		File.Delete(prefs);
+	}
+}
