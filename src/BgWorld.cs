@@ -19,7 +19,7 @@ public class BgWorld : MonoBehaviour
 	// Rows 0 to 11 make one pattern, so each pattern takes 48 units of the run.
 	private const float styleLength = 12 * rowStep;
 	// The first pattern after a start or a turn begins this far ahead of the player.
-	private const float startGap = 20f;
+	private const float startGap = 50f;
 	// Patterns are laid until the cursor is this far ahead of the player.
 	private const float layAhead = 100f;
 	// Pieces this far behind the player are removed.
@@ -67,6 +67,11 @@ public class BgWorld : MonoBehaviour
 			restart = true;
 		}
 		lastPos = pos;
+		// Patterns are laid as the hero runs: nothing comes toward it before Play or while paused.
+		if (!hero.isPlaying)
+		{
+			return;
+		}
 
 		// The heading is Controller's: straight along +z, right along +x, left along -x. Nothing is
 		// laid during a turn; after it the patterns go on along the new heading.
@@ -127,7 +132,9 @@ public class BgWorld : MonoBehaviour
 		Quaternion rot = Quaternion.LookRotation(heading);
 		foreach (BaseStyleHurdles.Char c in style.chars)
 		{
-			if (c.id >= prefabs.Length || prefabs[c.id] == null)
+			// A turn piece is laid only on a straight run: Controller has no way out of a turn
+			// toward the side the run already heads (a right turn while running along +x).
+			if (c.id >= prefabs.Length || prefabs[c.id] == null || heading != Vector3.forward && prefabs[c.id].GetComponent<TurnItem>() != null)
 			{
 				continue;
 			}

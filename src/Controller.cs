@@ -896,7 +896,8 @@ public class Controller : MonoBehaviour {
 		timeMultiply = 0;
 		timeSprint = 0;
         changeEpPos = false;
-        startCameraFollow = false;
+        // The intros hand the camera to CameraFollow; a revive, which skips them, follows at once.
+        startCameraFollow = GameAttribute.gameAttribute.relifeEnabled;
 
         // This stops every running coroutine, including the previous UpdateAction, power-up timers
         // and coin flights, before WaitStart starts a single new UpdateAction.
@@ -920,6 +921,11 @@ public class Controller : MonoBehaviour {
         // This runs one pass per frame, through the yield at the bottom, while lives remain. Reset
         // stops all coroutines before WaitStart starts this again, so only one copy drives the
         // hero.
+        // A start with the intros flies the camera from doIntro1's first path, and doIntro2 then
+        // runs its full 0.75 s.
+        doIntro1Init = doIntro2Init = true;
+        doIntro2Done = false;
+        tmcount = 0;
         while (GameAttribute.gameAttribute.life > 0)
         {
             // The middle lane has no mapping here. CurStand keeps the value it had when the hero
@@ -932,9 +938,28 @@ public class Controller : MonoBehaviour {
             //To control, the gameobject already calling start function
             if (!GameAttribute.gameAttribute.pause && GameAttribute.gameAttribute.isPlaying && GameScreen.instance.loadingComplete)
             {
+                // The intros come first: the camera flies doIntro1's paths 0 to 3 in turn, then
+                // doIntro2 hands it to CameraFollow. The hero waits, as the intros use its turn
+                // fields. A revive skips both (Controller.Reset).
+                if (GameAttribute.gameAttribute.intro1Start)
+                {
+                    doIntro1();
+                    if (doIntro1Done)
+                    {
+                        doIntro1Done = false;
+                        doIntro1Init = true;
+                        turnPathCnt = (turnPathCnt + 1) % 4;
+                        GameAttribute.gameAttribute.intro1Start = turnPathCnt > 0;
+                    }
+                }
+                else if (GameAttribute.gameAttribute.intro2Start)
+                {
+                    doIntro2();
+                    GameAttribute.gameAttribute.intro2Start = !doIntro2Done;
+                }
                 // On the final strip, input and turns are bypassed. The hero only holds its lane
                 // and runs forward, with the camera following.
-                if (finalStrip)
+                else if (finalStrip)
                 {
                     startCameraFollow = true;
                     CheckLaneStraight();
@@ -999,6 +1024,10 @@ public class Controller : MonoBehaviour {
                             }
                             buttonPress = false;
                         }
+                        // Swipes are read after the tap check, so the press that starts a swipe
+                        // (a tap, which jumps) arms activeInput again for the swipe's move.
+                        if (touchInput == true)
+                            TouchInput();
 						if (moveStyle == MOVING_STRAIGHT)
 						{
                             CheckLaneStraight();
@@ -2570,7 +2599,7 @@ public class Controller : MonoBehaviour {
 					
 				}
 				
-				positionStand = Position.Right;
+				positionStand = Position.Left;
 			}
 			
 			// Within 0.05 of the lane centre the sideways velocity stops and the hero is eased
@@ -2687,7 +2716,8 @@ public class Controller : MonoBehaviour {
 
     public void jumpButControll()
     {
-		jumpAnim();
+		// UpdateAction turns upButClick into the jump and its animation, as for a tap.
+		upButClick = true;
 	}
 
 	void CheckLaneRight()

@@ -32,8 +32,8 @@ public class GameAttribute : MonoBehaviour
 
 	void Update()
 	{
-		// Distance counts only the frames in which the hero runs.
-		if (isPlaying && !pause && life > 0 && Controller.instace && Controller.instace.isPlaying)
+		// Distance counts only the frames in which the hero runs: not during the camera intros.
+		if (isPlaying && !pause && life > 0 && !intro1Start && !intro2Start && Controller.instace && Controller.instace.isPlaying)
 		{
 			distance += speed * Time.deltaTime;
 		}

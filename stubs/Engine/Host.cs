@@ -116,6 +116,7 @@ namespace UnityEngine
 					switch (c)
 					{
 						case Text t: sb.Append(go.name + ": " + t.text + "\n"); break;
+						case RawImage r when r.texture != null: sb.Append("picture " + go.name + ": " + r.texture.name + "\n"); break;
 						case TextMesh tm: sb.Append(go.name + ": " + tm.text + "\n"); break;
 						case Toggle tg: sb.Append("toggle " + go.name + ": " + (tg.isOn ? "on" : "off") + "\n"); break;
 						case Slider s: sb.Append("slider " + go.name + ": " + s.value.ToString("F2", CultureInfo.InvariantCulture) + "\n"); break;
@@ -159,6 +160,8 @@ namespace UnityEngine
 			while (!Application.quit && (line = input.ReadLine()) != null)
 				if (!Command(line)) break;
 			Debug.output.Write(ScreenText());
+			// The player destroys the scene's objects when it quits.
+			if (Application.quit) foreach (var go in Runtime.objects.ToArray()) if (go.transform.parent == null) go.DestroyNow();
 		}
 	}
 }

@@ -157,6 +157,7 @@ namespace UnityEngine
 			if (old.parent != null) { Transform p = old.parent; old.SetParent(null, false); t.SetParent(p, false); }
 		}
 
+		public void SendMessage(string methodName) { foreach (var c in components.ToArray()) if (c is MonoBehaviour mb) mb.Send(methodName); }
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 		public Component GetComponent(Type type)
 		{

@@ -25,8 +25,9 @@ namespace GooglePlayGames
 {
 	public class PlayGamesPlatform : ISocialPlatform
 	{
-		// Test hook: while true, sign-in fails.
-		public static bool failSignIn;
+		// Test hooks: while true, sign-in fails, score posts fail; Reload makes the next Instance read the settings again.
+		public static bool failSignIn, failReport;
+		public static void Reload() { instance = null; }
 
 		static PlayGamesPlatform instance;
 		public static PlayGamesPlatform Instance { get { if (instance == null) instance = new PlayGamesPlatform(); return instance; } }
@@ -65,6 +66,7 @@ namespace GooglePlayGames
 		// The player's best is kept.
 		public void ReportScore(long score, string board, Action<bool> callback)
 		{
+			if (failReport) { callback(false); return; }
 			var rows = rowsOf(board);
 			long best;
 			if (!rows.TryGetValue(userId, out best) || score > best) rows[userId] = score;
