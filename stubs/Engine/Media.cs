@@ -80,7 +80,6 @@ namespace UnityEngine
 
 	public struct AnimatorStateInfo
 	{
-		public int nameHash;
 		public float normalizedTime;
 	}
 
@@ -104,11 +103,9 @@ namespace UnityEngine
 		public AudioClip clip;
 		public bool mute;
 		public bool loop;
-		public float volume = 1;
 		internal bool playing;
 		public bool isPlaying { get { return playing && enabled && gameObject.activeInHierarchy; } }
 		public void Play() { playing = true; }
 		public void Stop() { playing = false; }
-		public void PlayOneShot(AudioClip clip) { Debug.Log("Sound: " + (clip != null ? clip.name : "none")); }
 	}
 }

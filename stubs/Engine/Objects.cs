@@ -289,6 +289,5 @@ namespace UnityEngine
 					mb.Send(value ? "OnEnable" : "OnDisable");
 			}
 		}
-		public bool isActiveAndEnabled { get { return enabledField && gameObject.activeInHierarchy; } }
 	}
 }

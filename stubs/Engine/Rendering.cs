@@ -30,7 +30,6 @@ namespace UnityEngine
 
 	public class Light : Behaviour
 	{
-		public float intensity = 1;
 	}
 
 	public class Texture : Object

@@ -128,7 +128,6 @@ namespace UnityEngine
 	public static class Application
 	{
 		internal static bool quit;
-		public static string loadedLevelName { get { return Runtime.sceneName; } }
 		public static void LoadLevel(string name) { Runtime.pendingScene = name; }
 		public static AsyncOperation LoadLevelAsync(string name)
 		{
@@ -168,7 +167,6 @@ namespace UnityEngine
 			Save();
 		}
 		public static void Save() { File.WriteAllLines(file, Values.Select(p => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(p.Value))); }
-		public static bool HasKey(string key) { return Get(key) != null; }
 		public static void DeleteAll() { Values.Clear(); Save(); }
 		public static int GetInt(string key, int defaultValue = 0) { return int.TryParse(Get(key), out int v) ? v : defaultValue; }
 		public static void SetInt(string key, int value) { Set(key, value.ToString()); }
