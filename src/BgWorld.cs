@@ -148,6 +148,12 @@ public class BgWorld : MonoBehaviour
 			{
 				anim.PlayAnimation(go.GetComponent<Collider>());
 			}
+			// A laid coin spins.
+			ItemRotate spin = go.GetComponentInChildren<ItemRotate>();
+			if (spin != null)
+			{
+				spin.PlayCoin();
+			}
 		}
 	}
 }

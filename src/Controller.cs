@@ -980,6 +980,7 @@ public class Controller : MonoBehaviour {
                         if(leftButClick)
                         {
                             leftButClick = false;
+                            if (positionStand != Position.Left) missions.instance.swapCnt++;
                             positionStand = Position.Left;
                             if (flyingEnable == false)
                             {
@@ -990,6 +991,7 @@ public class Controller : MonoBehaviour {
                         }else if (rightButClick)
                         {
                             rightButClick = false;
+                            if (positionStand != Position.Right) missions.instance.swapCnt++;
                             positionStand = Position.Right;
                             if (flyingEnable == false)
                             {
@@ -2440,6 +2442,7 @@ public class Controller : MonoBehaviour {
         else
         {
             moveDir.y += jumpValue;
+            missions.instance.jumpCnt++;
         }
 	}
 	
@@ -2504,6 +2507,7 @@ public class Controller : MonoBehaviour {
 
         print("Start ");
         countPanel.active = true;
+        cntTxt.text = "" + count;
 
 		// count and cnt are fields, so every running timeOut shares them. A power-up taken during
 		// another's countdown continues from the current count, except flying, which restarts at
@@ -2593,6 +2597,7 @@ public class Controller : MonoBehaviour {
 				}
 				
 				positionStand = Position.Right;
+				missions.instance.swapCnt++;
 			} else if (directInput == DirectionInput.Left) {
 				if(characterController.isGrounded)
 				{
@@ -2600,6 +2605,7 @@ public class Controller : MonoBehaviour {
 				}
 				
 				positionStand = Position.Left;
+				missions.instance.swapCnt++;
 			}
 			
 			// Within 0.05 of the lane centre the sideways velocity stops and the hero is eased
@@ -2627,6 +2633,7 @@ public class Controller : MonoBehaviour {
 				}
 				
 				positionStand = Position.Right;
+				missions.instance.swapCnt++;
 			} 
 			// Side lanes have no dead zone: the hero moves until it passes the lane line and is
 			// then eased back onto it. leftRightMove stays true while moving, which blocks
@@ -2649,6 +2656,7 @@ public class Controller : MonoBehaviour {
 				}
 				
 				positionStand = Position.Left;
+				missions.instance.swapCnt++;
 			}
 			if (transform.position.x < posRightRef) {
 					direction = Vector3.Lerp(direction, Vector3.right * 6f, Time.deltaTime*500);

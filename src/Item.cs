@@ -26,6 +26,11 @@ public class Item : MonoBehaviour
 
 	void Update()
 	{
+		// Nothing comes toward the hero while the run is paused (pause screen, tutorial) or stopped.
+		if (GameAttribute.gameAttribute.pause || !Controller.instace.isPlaying)
+		{
+			return;
+		}
 		if (moving)
 		{
 			transform.position += moveDir * moveSpeed * Time.deltaTime;

@@ -135,9 +135,7 @@ public class PowerUpManager : MonoBehaviour {
 	IEnumerator ActiveBoard(int i){
 		ban[i].active=true;
 		yield return new WaitForSeconds (5f);
-		ban [0].active = false;
-		ban [1].active = false;
-		ban [2].active = false;
+		ban [i].active = false;
 
 	}
 	IEnumerator ActivateAnimation(RectTransform trans){
@@ -193,6 +191,7 @@ public class PowerUpManager : MonoBehaviour {
 			gameDb.setTotalCoin(gameDb.getTotalCoin() - jumpVal);
 		}
 		Controller .instace .autoJumpActive ();
+		missions.instance.jumpBoostCnt++;
 	}
 
 
@@ -209,6 +208,7 @@ public class PowerUpManager : MonoBehaviour {
 			gameDb.setTotalCoin(gameDb.getTotalCoin() - ShiledVal);
 		}
 		Controller .instace .shieldActive ();
+		missions.instance.sheildBoostCnt++;
 	}
 	
 	public void swapActivate() {
@@ -225,6 +225,7 @@ public class PowerUpManager : MonoBehaviour {
 			
 		}
 		Controller .instace .autoSwapActive ();
+		missions.instance.swapBoostCnt++;
 	}
 
 

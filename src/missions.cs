@@ -724,7 +724,7 @@ public class missions : MonoBehaviour {
 			else
 			{
 				
-				curMission=jumpBoostCnt;
+				curMission=swapBoostCnt;
 			}
 			
 			

@@ -101,7 +101,9 @@ namespace UnityEngine
 			GameObject go = GameObject.Find(name);
 			if (go == null) return name + ": not found";
 			Vector3 p = go.transform.position;
-			return string.Format(CultureInfo.InvariantCulture, "{0}: ({1:F2}, {2:F2}, {3:F2}) yaw {4:F0}", name, p.x, p.y, p.z, go.transform.eulerAngles.y);
+			Animation a = go.GetComponent<Animation>();
+			string clip = a != null && a.enabled ? a.PlayingClip() : null;
+			return string.Format(CultureInfo.InvariantCulture, "{0}: ({1:F2}, {2:F2}, {3:F2}) yaw {4:F0}{5}", name, p.x, p.y, p.z, go.transform.eulerAngles.y, clip != null ? " playing " + clip : "");
 		}
 
 		public static string ScreenText()

@@ -44,6 +44,7 @@ namespace UnityEngine
 		public AnimationState this[string name] { get { return states.TryGetValue(name, out AnimationState s) ? s : null; } }
 		public bool isPlaying { get { foreach (var s in states.Values) if (s.playing) return true; return false; } }
 		public bool IsPlaying(string name) { var s = this[name]; return s != null && s.playing; }
+		internal string PlayingClip() { foreach (var p in states) if (p.Value.playing) return p.Key; return null; }
 
 		public bool Play(string name)
 		{
