@@ -159,7 +159,7 @@ public class MenuTests : SceneTest
 	}
 
 	// Job 7: MoreGamesControl shows only its first entry; loadImageUrl's download of the logo fails
-	// here (no such host), so the error is logged and the entry keeps no sprite.
+	// here (the proxy port is closed), so the error is logged and the entry keeps no sprite.
 	[Fact]
 	public void MoreGamesShowsItsFirstEntryAndAFailedLogoIsLogged()
 	{

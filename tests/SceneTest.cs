@@ -14,6 +14,8 @@ public abstract class SceneTest : IDisposable
 	protected SceneTest()
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+		// Web requests go to a closed port on this machine, so no test reaches outside it.
+		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:9");
 		Host.Reset();
 		PlayerPrefs.DeleteAll();
 		Debug.output = log;
