@@ -5,36 +5,8 @@ using Xunit;
 // The game scene "MyGamePlay" through the host's builder: run, lanes, jumps, turns, camera,
 // coins, the magnet, obstacles, revive and restart. The level builder is turned off so that each
 // test lays, from the builder's own table of pieces, just what the hero should meet.
-public class GamePlayTests : SceneTest
+public class GamePlayTests : GameSceneTest
 {
-	static Controller hero { get { return Find("Hero").GetComponent<Controller>(); } }
-	static Vector3 At { get { return hero.transform.position; } }
-	static Animation anim { get { return Find("HeroBoy").GetComponent<Animation>(); } }
-	static string TextOf(string name) { return Find(name).GetComponent<Text>().text; }
-
-	static void WaitIntros()
-	{
-		for (int i = 0; i < 900 && !hero.startCameraFollow; i++) Host.Frames(1);
-	}
-
-	// Loads the scene, waits out the camera intros, and clicks Play.
-	static void Begin(bool play = true)
-	{
-		Random.InitState(1);
-		Host.Load("MyGamePlay");
-		BgWorld.instance.enabled = false;
-		WaitIntros();
-		if (play) Run("click Play");
-	}
-
-	// A piece of the level builder's table, laid as BgWorld lays it, dz ahead of the hero at x.
-	static GameObject Lay(int id, float x, float dz, Quaternion rot = default(Quaternion))
-	{
-		GameObject prefab = BgWorld.instance.hurdlePrefabs[id];
-		GameObject go = (GameObject)Object.Instantiate(prefab, new Vector3(x, 0, At.z + dz), rot == default(Quaternion) ? Quaternion.identity : rot);
-		go.name = prefab.name;
-		return go;
-	}
 
 	// Job 1: Play sets the hero running with the music and the distance counting; Pause stops it.
 	[Fact]

@@ -10,14 +10,10 @@ using Random = UnityEngine.Random;
 // levels, missions and the hero's counts, tutorial, level builder, item and hero animation,
 // scenery. As in GamePlayTests, the level builder is off unless the test is about it, and pieces
 // are laid from its own table.
-public class GameSystemsTests : SceneTest
+public class GameSystemsTests : GameSceneTest
 {
-	static Controller hero { get { return Find("Hero").GetComponent<Controller>(); } }
-	static Vector3 At { get { return hero.transform.position; } }
 	static GameAttribute game { get { return GameAttribute.gameAttribute; } }
 	static PowerUpManager shop { get { return PowerUpManager.instance; } }
-	static Animation anim { get { return Find("HeroBoy").GetComponent<Animation>(); } }
-	static string TextOf(string name) { return Find(name).GetComponent<Text>().text; }
 
 	// Loads the scene (its Start runs in the first frame), the level builder on or off.
 	static void Load(bool builder = false)
@@ -39,26 +35,6 @@ public class GameSystemsTests : SceneTest
 	{
 		Load();
 		Play();
-	}
-
-	// Runs frames until done holds (at most the given seconds); returns the seconds run.
-	static float Until(Func<bool> done, float seconds = 120)
-	{
-		int n = 0;
-		while (!done() && n < seconds * 60) { Host.Frames(1); n++; }
-		Assert.True(done(), "not reached in " + seconds + " s");
-		return n / 60f;
-	}
-
-	// A piece of the level builder's table, laid dz ahead of the hero at x as BgWorld lays it.
-	static GameObject Lay(int id, float x, float dz)
-	{
-		GameObject prefab = BgWorld.instance.hurdlePrefabs[id];
-		GameObject go = (GameObject)Object.Instantiate(prefab, new Vector3(x, 0, At.z + dz), Quaternion.identity);
-		go.name = prefab.name;
-		ItemAnimateCtrl a = go.GetComponent<ItemAnimateCtrl>();
-		if (a != null) a.PlayAnimation(go.GetComponent<Collider>());
-		return go;
 	}
 
 	// Job 1: the shop's buttons follow the coins (white and how many they cover, else grey with 0),

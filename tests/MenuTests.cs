@@ -13,7 +13,6 @@ public class MenuTests : SceneTest
 		Assert.Equal(x, p.x, 1);
 		Assert.Equal(y, p.y, 1);
 	}
-	static string TextOf(string name) { return Find(name).GetComponent<Text>().text; }
 
 	// Job 1: timeManager counts sec x 60 frames (sec 2) twice: the icon replaces the logo, then Loading shows and MainScreen opens.
 	[Fact]

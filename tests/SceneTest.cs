@@ -23,6 +23,7 @@ public abstract class SceneTest : IDisposable
 	}
 
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
+	protected static string TextOf(string name) { return Find(name).GetComponent<UnityEngine.UI.Text>().text; }
 	protected static void Run(string script) { foreach (string line in script.Split('\n')) Host.Command(line); }
 
 	public void Dispose()

@@ -9,7 +9,7 @@ using Xunit;
 // Issue 8 through the host's builders: the leaderboard (on the Play Games stand-in, with a board file
 // written here), the store (nothing is paid unless a test marks it), ads, crowns, sharing, links and
 // analytics. The profile pictures' host cannot be reached here, so their requests fail.
-public class StoreAndBoardTests : SceneTest, IDisposable
+public class StoreAndBoardTests : GameSceneTest, IDisposable
 {
 	readonly string boardFile = Path.GetTempFileName();
 
@@ -38,19 +38,7 @@ public class StoreAndBoardTests : SceneTest, IDisposable
 		AndroidInAppPurchaseManager.listersAdded = false;
 	}
 
-	static string TextOf(string name) { return Find(name).GetComponent<Text>().text; }
 	int Count(string text) { return Regex.Matches(log.ToString(), Regex.Escape(text)).Count; }
-
-	// MyGamePlay with the level builder off (nothing in the way), after the intros, running.
-	static void Begin()
-	{
-		UnityEngine.Random.InitState(1);
-		Host.Load("MyGamePlay");
-		BgWorld.instance.enabled = false;
-		Controller hero = Find("Hero").GetComponent<Controller>();
-		for (int i = 0; i < 900 && !hero.startCameraFollow; i++) Host.Frames(1);
-		Run("click Play");
-	}
 
 	// A hurdle of the builder's table 3 ahead: the hero falls; the revive offer runs out: game over.
 	static void GameOver()
