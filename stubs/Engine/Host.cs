@@ -22,12 +22,10 @@ namespace UnityEngine
 		// Clears the running scene, time and input, so that a test starts as the program does.
 		public static void Reset()
 		{
-			foreach (var go in Runtime.objects.ToArray()) if (go.transform.parent == null) go.DestroyNow();
+			Runtime.DestroyScene();
 			Runtime.objects.Clear();
 			Runtime.behaviours.Clear();
 			Runtime.pendingAwake.Clear();
-			Runtime.destroyQueue.Clear();
-			Runtime.delayedDestroy.Clear();
 			Runtime.pendingScene = null;
 			Runtime.pendingAsync = null;
 			Runtime.sceneName = "";
@@ -160,10 +158,10 @@ namespace UnityEngine
 			Load(scene);
 			string line;
 			while (!Application.quit && (line = input.ReadLine()) != null)
-				if (!Command(line)) break;
+				Command(line);
 			Debug.output.Write(ScreenText());
 			// The player destroys the scene's objects when it quits.
-			if (Application.quit) foreach (var go in Runtime.objects.ToArray()) if (go.transform.parent == null) go.DestroyNow();
+			if (Application.quit) Runtime.DestroyScene();
 		}
 	}
 }

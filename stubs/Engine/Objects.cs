@@ -36,9 +36,7 @@ namespace UnityEngine
 		public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null); }
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			GameObject go = original is Component c ? c.gameObject : original as GameObject;
-			Object copy = Clone(original, go == null ? null : (Action<GameObject>)(g => { g.transform.position = position; g.transform.rotation = rotation; }));
-			return (T)copy;
+			return (T)Clone(original, g => { g.transform.position = position; g.transform.rotation = rotation; });
 		}
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate<Object>(original, position, rotation); }
 
@@ -74,7 +72,6 @@ namespace UnityEngine
 		internal bool isPrefab, dying;
 		Transform transformField;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] types)
@@ -105,8 +102,7 @@ namespace UnityEngine
 		public void SetActive(bool value)
 		{
 			if (activeField == value) return;
-			var before = new List<MonoBehaviour>();
-			foreach (var b in GetComponentsInChildren<MonoBehaviour>(true)) if (b.gameObject.activeInHierarchy) before.Add(b);
+			var before = GetComponentsInChildren<MonoBehaviour>(false);
 			activeField = value;
 			if (value) Awaken();
 			else
@@ -164,11 +160,6 @@ namespace UnityEngine
 			foreach (var c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
 			return null;
 		}
-		public Component GetComponent(string type)
-		{
-			foreach (var c in components) if (!c.destroyed && c.GetType().Name == type) return c;
-			return null;
-		}
 		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
 		public Component GetComponentInChildren(Type type)
 		{
@@ -213,7 +204,6 @@ namespace UnityEngine
 			var copy = new GameObject(true);
 			copy.name = name;
 			copy.tag = tag;
-			copy.layer = layer;
 			copy.activeField = activeField;
 			map[this] = copy;
 			foreach (var c in components)
@@ -251,8 +241,6 @@ namespace UnityEngine
 		public override string name { get { return gameObject.name; } set { if (gameObject != null && value != null) gameObject.name = value; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 
 		internal virtual Component CloneFor(GameObject owner)

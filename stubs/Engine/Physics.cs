@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { Force, Impulse }
 
 	public class Collider : Component
 	{
@@ -97,15 +97,9 @@ namespace UnityEngine
 		public bool isKinematic;
 		public bool useGravity = true;
 		public Vector3 velocity;
-		public float mass = 1;
+		// A body of unit mass: an impulse changes the velocity at once, a force over a fixed step.
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
-		public void AddForce(Vector3 force, ForceMode mode)
-		{
-			if (mode == ForceMode.Impulse) velocity += force / mass;
-			else if (mode == ForceMode.VelocityChange) velocity += force;
-			else if (mode == ForceMode.Acceleration) velocity += force * Time.fixedDeltaTime;
-			else velocity += force / mass * Time.fixedDeltaTime;
-		}
+		public void AddForce(Vector3 force, ForceMode mode) { velocity += mode == ForceMode.Impulse ? force : force * Time.fixedDeltaTime; }
 	}
 
 	public static class Physics

@@ -20,17 +20,23 @@ namespace UnityEngine
 		internal static AsyncOperation pendingAsync;
 
 		static IEnumerable<MonoBehaviour> Live() { return behaviours.ToArray().Where(b => b.live && b.enabled && !b.destroyed); }
-		static void Call(string message, bool startedOnly = true)
+		static void Call(string message)
 		{
-			foreach (var b in Live()) if (!startedOnly || b.started) b.Send(message);
+			foreach (var b in Live()) if (b.started) b.Send(message);
+		}
+
+		// Every object of the scene is destroyed at once, with what was due to be destroyed later.
+		internal static void DestroyScene()
+		{
+			foreach (var go in objects.ToArray()) if (go.transform.parent == null) go.DestroyNow();
+			destroyQueue.Clear();
+			delayedDestroy.Clear();
 		}
 
 		internal static void Load(string name)
 		{
 			if (!builders.TryGetValue(name, out Action build)) { Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings"); return; }
-			foreach (var go in objects.ToArray()) if (go.transform.parent == null) go.DestroyNow();
-			destroyQueue.Clear();
-			delayedDestroy.Clear();
+			DestroyScene();
 			sceneName = name;
 			loading = true;
 			try { build(); }
