@@ -40,11 +40,16 @@ namespace UnityEngine
 		public static void Frames(int n) { for (int i = 0; i < n && !Application.quit; i++) Runtime.Frame(); }
 		public static void Seconds(float s) { Frames(Mathf.RoundToInt(s / Time.deltaTime)); }
 
-		public static void Key(KeyCode k)
+		// The key is down on the first frame and held for the given seconds (one frame at least).
+		public static void Key(KeyCode k, float seconds = 0)
 		{
-			Input.keys.Add(k);
+			int frames = Math.Max(1, Mathf.RoundToInt(seconds / Time.deltaTime));
 			Input.keysDown.Add(k);
-			Frames(1);
+			for (int i = 0; i < frames; i++)
+			{
+				Input.keys.Add(k);
+				Frames(1);
+			}
 		}
 		public static void Tap(float x, float y)
 		{
@@ -58,13 +63,13 @@ namespace UnityEngine
 			Frames(1);
 			Release();
 		}
-		static void Press(float x, float y)
+		public static void Press(float x, float y)
 		{
 			Input.mousePosition = new Vector3(x, y, 0);
 			Input.mouse = Input.mouseDown = true;
 			Frames(1);
 		}
-		static void Release()
+		public static void Release()
 		{
 			Input.mouse = false;
 			Input.mouseUp = true;
@@ -86,6 +91,19 @@ namespace UnityEngine
 				if (c is MonoBehaviour mb && mb.live) { mb.Send("OnClick"); mb.Send("OnMouseDown"); }
 		}
 
+		// Calls the method on the object's scripts, as SendMessage does, and prints what it returns.
+		public static void Send(string name, string method)
+		{
+			GameObject go = GameObject.Find(name);
+			if (go == null) { Debug.Log("send: no active object " + name); return; }
+			foreach (var c in go.components.ToArray())
+				if (c is MonoBehaviour mb && mb.live && mb.Has(method))
+				{
+					object r = mb.Send(method);
+					if (r != null) Debug.Log(name + " " + method + ": " + r);
+				}
+		}
+
 		public static void SetToggle(string name, bool on)
 		{
 			GameObject go = GameObject.Find(name);
@@ -101,7 +119,9 @@ namespace UnityEngine
 			Vector3 p = go.transform.position;
 			Animation a = go.GetComponent<Animation>();
 			string clip = a != null && a.enabled ? a.PlayingClip() : null;
-			return string.Format(CultureInfo.InvariantCulture, "{0}: ({1:F2}, {2:F2}, {3:F2}) yaw {4:F0}{5}", name, p.x, p.y, p.z, go.transform.eulerAngles.y, clip != null ? " playing " + clip : "");
+			Camera cam = go.GetComponent<Camera>();
+			return string.Format(CultureInfo.InvariantCulture, "{0}: ({1:F2}, {2:F2}, {3:F2}) yaw {4:F0}{5}{6}", name, p.x, p.y, p.z, go.transform.eulerAngles.y, clip != null ? " playing " + clip : "",
+				cam != null ? " camera rect " + cam.rect + " size " + cam.orthographicSize.ToString("F2", CultureInfo.InvariantCulture) : "");
 		}
 
 		public static string ScreenText()
@@ -140,9 +160,12 @@ namespace UnityEngine
 			{
 				case "frames": Frames((int)f(1)); break;
 				case "seconds": Seconds(f(1)); break;
-				case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); break;
+				case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true), w.Length > 2 ? f(2) : 0); break;
 				case "tap": Tap(f(1), f(2)); break;
 				case "swipe": Swipe(f(1), f(2), f(3), f(4)); break;
+				case "press": Press(f(1), f(2)); break;
+				case "release": Release(); break;
+				case "send": Send(string.Join(" ", w.Skip(1).Take(w.Length - 2)), w[w.Length - 1]); break;
 				case "click": Click(rest); break;
 				case "toggle": SetToggle(string.Join(" ", w.Skip(1).Take(w.Length - 2)), w[w.Length - 1] == "on"); break;
 				case "screen": Debug.output.Write(ScreenText()); break;

@@ -56,8 +56,10 @@ public class InvEquipment : MonoBehaviour
 	// Puts the item in its base item's slot and gives back what was there.
 	public InvGameItem Equip(InvGameItem item) { return Replace(item.baseItem.slot, item); }
 
+	// An item made for another slot isn't placed: it is handed back.
 	public InvGameItem Replace(InvBaseItem.Slot slot, InvGameItem item)
 	{
+		if (item != null && item.baseItem.slot != slot) return item;
 		var previous = GetItem(slot);
 		items[slot] = item;
 		return previous;
