@@ -11,6 +11,7 @@ public static class Program
 	{
 		MenuScenes.Register();
 		GamePlayScene.Register();
+		DemoScenes.Register();
 	}
 
 	static void Main(string[] args)

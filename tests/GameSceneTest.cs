@@ -12,15 +12,6 @@ public abstract class GameSceneTest : SceneTest
 	protected static Vector3 At { get { return hero.transform.position; } }
 	protected static Animation anim { get { return Find("HeroBoy").GetComponent<Animation>(); } }
 
-	// Runs frames until done holds (at most the given seconds); returns the seconds run.
-	protected static float Until(Func<bool> done, float seconds = 120)
-	{
-		int n = 0;
-		while (!done() && n < seconds * 60) { Host.Frames(1); n++; }
-		Assert.True(done(), "not reached in " + seconds + " s");
-		return n / 60f;
-	}
-
 	protected static void WaitIntros() { Until(() => hero.startCameraFollow, 15); }
 
 	// Loads the scene with the level builder off, waits out the camera intros, and clicks Play.

@@ -24,6 +24,14 @@ public abstract class SceneTest : IDisposable
 
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 	protected static string TextOf(string name) { return Find(name).GetComponent<UnityEngine.UI.Text>().text; }
+	// Runs frames until done holds (at most the given seconds); returns the seconds run.
+	protected static float Until(Func<bool> done, float seconds = 120)
+	{
+		int n = 0;
+		while (!done() && n < seconds * 60) { Host.Frames(1); n++; }
+		Assert.True(done(), "not reached in " + seconds + " s");
+		return n / 60f;
+	}
 	protected static void Run(string script) { foreach (string line in script.Split('\n')) Host.Command(line); }
 
 	public void Dispose()
