@@ -13,7 +13,7 @@ public static class GamePlayScene
 		Host.Register("MyGamePlay", Build);
 	}
 
-	static GameObject Obj(string name, Transform parent, float x = 0, float y = 0, float z = 0)
+	internal static GameObject Obj(string name, Transform parent, float x = 0, float y = 0, float z = 0)
 	{
 		GameObject go = new GameObject(name);
 		if (parent != null) go.transform.SetParent(parent, false);

@@ -36,11 +36,11 @@ public static class GameData
 
 	public static string LoadTutorial()
 	{
-		return PlayerPrefs.GetString("Tut", string.Empty);
+		return gameDb.getTut();
 	}
 
 	public static void SaveTutorial(string val)
 	{
-		PlayerPrefs.SetString("Tut", val);
+		gameDb.setTut(val);
 	}
 }

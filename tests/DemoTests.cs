@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using VacuumShaders.CurvedWorld;
 using Xunit;
@@ -8,8 +7,8 @@ using Random = UnityEngine.Random;
 // The demo scenes of the three assets and the custom GUI button, through the host's builders.
 public class DemoTests : SceneTest
 {
-	static T Private<T>(object o, string field) { return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
 	static float Z(string name) { return Find(name).transform.position.z; }
+	static string Drawn { get { return string.Join("\n", GUI.drawn); } }
 
 	// Job 1: the character's items are equipped at start (the unknown ID skipped), a random one on
 	// click, a slot click picks its item up and the next puts it back; the viewport follows the markers.
@@ -89,7 +88,7 @@ public class DemoTests : SceneTest
 		Assert.Equal(0, (Find("Main Camera").transform.position - new Vector3(-10, 10, -20)).magnitude, 3);
 		Run("key S 1\nkey D 0.5");
 		Assert.Equal(0, (Find("Main Camera").transform.position - new Vector3(0, 10, -15)).magnitude, 3);
-		Assert.Contains("gui label 60 fps", Host.ScreenText());
+		Assert.Contains("label 60 fps", Drawn);
 
 		Until(() => Runtime.objects.Count(go => go.name.EndsWith("(Clone)")) == 3, 5);
 		Agent.mainSpeed = 20;
@@ -161,8 +160,6 @@ public class DemoTests : SceneTest
 		Run("click Wall\nframes 1");
 		Assert.DoesNotContain("Exception", log.ToString());
 	}
-
-	static string Drawn { get { return string.Join("\n", GUI.drawn); } }
 
 	// Job 4: the button slides in from the left after its delay to 40% of the screen, is drawn with
 	// the pressed frame 2 pixels lower while held, reports one release over it, and slides out and back.

@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -179,7 +178,7 @@ public class MenuTests : SceneTest
 		Host.Load("LevelScene");
 		Host.Frames(1);
 		var store = Find("Store").GetComponent<WP_InAppControl>();
-		Assert.Equal("coins_10000", typeof(WP_InAppControl).GetField("buyItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(store));
+		Assert.Equal("coins_10000", Private<string>(store, "buyItem"));
 		Run("click Play\nframes 1");
 		Assert.True(store == null);
 		Assert.Equal("LevelScene", Host.scene);

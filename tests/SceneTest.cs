@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -23,6 +24,7 @@ public abstract class SceneTest : IDisposable
 	}
 
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
+	protected static T Private<T>(object o, string field) { return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
 	protected static string TextOf(string name) { return Find(name).GetComponent<UnityEngine.UI.Text>().text; }
 	// Runs frames until done holds (at most the given seconds); returns the seconds run.
 	protected static float Until(Func<bool> done, float seconds = 120)
