@@ -156,17 +156,16 @@ public class MenuTests : SceneTest
 		AssertAt(806.2f, 40, "Character3");
 	}
 
-	// Job 7: MoreGamesControl shows only its first entry; loadImageUrl's download of the logo fails
-	// here (the proxy port is closed), so the error is logged and the entry keeps no sprite.
+	// Job 7: MoreGamesControl shows only its first entry; loadImageUrl downloads the logo (served
+	// here) and sets it as the entry's sprite.
 	[Fact]
-	public void MoreGamesShowsItsFirstEntryAndAFailedLogoIsLogged()
+	public void MoreGamesShowsItsFirstEntryWithTheDownloadedLogo()
 	{
 		Host.Load("MainScreen");
 		Host.Seconds(3.1f);
 		Assert.NotNull(Find("MoreGame1"));
 		Assert.Null(Find("MoreGame2"));
-		Assert.Contains("Error: You are trying to load data from a www stream which had the following error when downloading.", log.ToString());
-		Assert.Null(Find("MoreGame1").GetComponent<Image>().sprite);
+		Assert.Equal(logo, Find("MoreGame1").GetComponent<Image>().sprite.texture.data);
 	}
 
 	// Job 8: the store panel of the level screen reads the item to buy; Play reopens the level screen

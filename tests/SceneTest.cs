@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -12,11 +17,49 @@ public abstract class SceneTest : IDisposable
 	protected readonly StringWriter log = new StringWriter();
 	readonly string prefs = Path.GetTempFileName();
 
+	// The pictures and the profile JSON that the tests' own web server answers, by the address asked
+	// for; any other address answers 404.
+	protected static readonly byte[] logo = Encoding.ASCII.GetBytes("PNG logo");
+	protected static readonly byte[] ashaPicture = Encoding.ASCII.GetBytes("PNG Asha");
+	static readonly Dictionary<string, byte[]> served = new Dictionary<string, byte[]>
+	{
+		{ "http://images.example/downloads/TileLogo.png", logo },
+		{ "http://picasaweb.google.com/data/entry/api/user/a?alt=json", Encoding.ASCII.GetBytes("{\"entry\":{\"gphoto$thumbnail\":{\"$t\":\"http://pics.example/a.png\"}}}") },
+		{ "http://pics.example/a.png", ashaPicture },
+	};
+	// Started once for the test run, on a free port of 127.0.0.1; web requests go to it as their
+	// proxy, so no test reaches outside this machine.
+	static readonly string proxy = Serve();
+
+	static string Serve()
+	{
+		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		new Thread(() => { while (true) Answer(listener.AcceptTcpClient()); }) { IsBackground = true }.Start();
+		return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+	}
+
+	// A proxy's request names the whole address: "GET http://host/path HTTP/1.1".
+	static void Answer(TcpClient client)
+	{
+		using (client)
+		using (NetworkStream stream = client.GetStream())
+		{
+			StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+			string address = (reader.ReadLine() ?? "").Split(' ')[1];
+			while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+			byte[] body;
+			bool found = served.TryGetValue(address, out body);
+			byte[] head = Encoding.ASCII.GetBytes((found ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Length: " + (found ? body.Length : 0) + "\r\nConnection: close\r\n\r\n");
+			stream.Write(head, 0, head.Length);
+			if (found) stream.Write(body, 0, body.Length);
+		}
+	}
+
 	protected SceneTest()
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
-		// Web requests go to a closed port on this machine, so no test reaches outside it.
-		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:9");
+		Environment.SetEnvironmentVariable("http_proxy", proxy);
 		Host.Reset();
 		PlayerPrefs.DeleteAll();
 		Debug.output = log;

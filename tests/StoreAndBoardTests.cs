@@ -8,7 +8,7 @@ using Xunit;
 
 // Issue 8 through the host's builders: the leaderboard (on the Play Games stand-in, with a board file
 // written here), the store (nothing is paid unless a test marks it), ads, crowns, sharing, links and
-// analytics. The profile pictures' host cannot be reached here, so their requests fail.
+// analytics. Only Asha's profile (id a) is served here, so the other rows' requests fail (404).
 public class StoreAndBoardTests : GameSceneTest, IDisposable
 {
 	readonly string boardFile = Path.GetTempFileName();
@@ -49,7 +49,8 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 	}
 
 	// Job 1: with the menu, LeaderBoardControll signs in and loads the board: the rows' names and
-	// scores, the player's name, score and rank; each row's profile request fails and is logged.
+	// scores, the player's name, score and rank; a row's picture is the one its profile JSON names,
+	// and each other row's failed profile request is logged.
 	[Fact]
 	public void MainScreenLeaderboardShowsTheRowsAndThePlayer()
 	{
@@ -58,13 +59,14 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 		string[] rows = { "Asha 14", "Me 13", "Ravi 12", "Meena 10", "Kiran 8" };
 		for (int i = 1; i <= 5; i++) Assert.Equal(rows[i - 1], TextOf("Name" + i) + " " + TextOf("Score" + i));
 		Assert.Equal("Me 13 2", TextOf("MyName") + " " + TextOf("MyScore") + " " + TextOf("MyRank"));
-		Assert.Equal(5, Count("ERROR: "));
-		Assert.Null(Find("Picture1").GetComponent<RawImage>().texture);
+		Assert.Equal(4, Count("ERROR: "));
+		Assert.Equal(ashaPicture, ((Texture2D)Find("Picture1").GetComponent<RawImage>().texture).data);
+		Assert.Null(Find("Picture2").GetComponent<RawImage>().texture);
 		Assert.Null(Find("Alert"));
 	}
 
 	// Job 2: each whole metre equal to a score brings the next board (1..5, 0, 1) 50 ahead of the
-	// hero with that player's name, once per metre; its picture request fails and is logged.
+	// hero with that player's name, once per metre; a failed picture request is logged.
 	[Fact]
 	public void InRunBoardsShowEachPlayerReached()
 	{
@@ -82,7 +84,7 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 			Assert.Null(Find("lbBoard2"));
 		}
 		Host.Frames(1);
-		Assert.Equal(7, Count("ERROR: "));
+		Assert.Equal(6, Count("ERROR: "));
 	}
 
 	// Job 3: signed in, the Leaderboard button posts the saved best and shows the board; when the

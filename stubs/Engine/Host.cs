@@ -137,6 +137,7 @@ namespace UnityEngine
 					{
 						case Text t: sb.Append(go.name + ": " + t.text + "\n"); break;
 						case RawImage r when r.texture != null: sb.Append("picture " + go.name + ": " + r.texture.name + "\n"); break;
+						case Image i when i.sprite != null: sb.Append("picture " + go.name + ": " + i.sprite.texture.name + "\n"); break;
 						case TextMesh tm: sb.Append(go.name + ": " + tm.text + "\n"); break;
 						case Toggle tg: sb.Append("toggle " + go.name + ": " + (tg.isOn ? "on" : "off") + "\n"); break;
 						case Slider s: sb.Append("slider " + go.name + ": " + s.value.ToString("F2", CultureInfo.InvariantCulture) + "\n"); break;
