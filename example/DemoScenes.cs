@@ -14,7 +14,6 @@ public static class DemoScenes
 		Host.Register("CurvedWorldPark", CurvedWorldPark);
 		Host.Register("WarFX", WarFX);
 		Host.Register("Button3", Button3Demo);
-		Host.Register("Notification", Notification);
 	}
 
 	static Camera MainCamera(float x, float y, float z)
@@ -119,12 +118,5 @@ public static class DemoScenes
 		button.initialDelay = 0.5f;
 		button.frames.Add(new Texture2D(256, 72) { name = "button_up" });
 		button.frames.Add(new Texture2D(256, 72) { name = "button_down" });
-	}
-
-	static void Notification()
-	{
-		GameObject notification = Obj("Notification", null);
-		notification.AddComponent<NotfDisable>();
-		Obj("Panel", notification.transform).AddComponent<Animator>();
 	}
 }

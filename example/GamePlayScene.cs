@@ -300,6 +300,8 @@ public static class GamePlayScene
 
 		missions ms = Obj("Missions", ui).AddComponent<missions>();
 		ms.missionNot = Off(Obj("missionNotification", ui));
+		ms.missionNot.AddComponent<NotfDisable>();
+		Obj("missionPanel", ms.missionNot.transform).AddComponent<Animator>();
 		ms.missionText = Label("missionText", ms.missionNot.transform);
 		ms.DisplayMission = Label("missionProgress", ui);
 
@@ -354,10 +356,12 @@ public static class GamePlayScene
 		world.player = hero;
 		GameObject[] h = world.hurdlePrefabs = new GameObject[68];
 		Put(h, Host.Prefab("track"), 0, GameStyles.EMPTYHDL, 64, 65, 66);
-		Put(h, Hurdle("hur1", 0.4f, "small", "jump"), 16, 24);
-		Put(h, Hurdle("hur2", 0.9f, "medium", "jump"), 17, 25);
+		// The tables lay hurdles 16 to 25 in pairs across the two side lanes, so the tall hur3, which
+		// can only be swapped around, stands for 18 and 21 only: no place holds it in both lanes.
+		Put(h, Hurdle("hur1", 0.4f, "small", "jump"), 16, 20, 24);
+		Put(h, Hurdle("hur2", 0.9f, "medium", "jump"), 17, 19, 25);
 		Put(h, Hurdle("hur4", 1.3f, "big", "jump"), 22, 23);
-		Put(h, Hurdle("hur3", 3, "swap", "swap"), 18, 19, 20, 21);
+		Put(h, Hurdle("hur3", 3, "swap", "swap"), 18, 21);
 		Put(h, Mover("tree", ItemAnimateCtrl.AnimType.idle2fall, ItemAnimateCtrl.MovType.Null, "treeDust"), 26);
 		Put(h, Mover("stone", ItemAnimateCtrl.AnimType.fly2fall, ItemAnimateCtrl.MovType.Null, "stoneDust"), 27);
 		Put(h, Mover("rock", ItemAnimateCtrl.AnimType.idle2disapear, ItemAnimateCtrl.MovType.Null, null), 28);

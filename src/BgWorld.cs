@@ -67,8 +67,9 @@ public class BgWorld : MonoBehaviour
 			restart = true;
 		}
 		lastPos = pos;
-		// Patterns are laid as the hero runs: nothing comes toward it before Play or while paused.
-		if (!hero.isPlaying)
+		// Patterns are laid as the hero runs: nothing comes toward it before Play, while paused or
+		// while a camera intro runs (a Restart replays them with the run still playing).
+		if (!hero.isPlaying || GameAttribute.gameAttribute.intro1Start || GameAttribute.gameAttribute.intro2Start)
 		{
 			return;
 		}

@@ -90,8 +90,9 @@ public class missions : MonoBehaviour {
 	void Start () {
 		instance=this;
 
-		// Read once. A level change after Start is not seen here.
-		level=gameDb.getLevel();
+		// Read once: the saved level, but no further than the furthest level reached, as
+		// GameControl raises the saved level every 200 m whether or not its mission is done.
+		level=Mathf.Min(gameDb.getLevel(),gameDb.getFinalLevel());
 
 		// On a replay no opening notification is shown. missionsLogic never completes the level
 		// either, because every case requires getFinalLevel() to equal level.
@@ -904,12 +905,12 @@ public class missions : MonoBehaviour {
 				curMission=jumpCnt;
 
 
-				if(mission15Val1>=jumpCnt)
+				if(jumpCnt>=mission15Val1)
 				{
 					
 					DisplayMission.text=mission15Val1 +"/"+ mission15Val1+" "+swapCnt+ "/" + mission15Val2;
 				}
-				else if(mission15Val2>=swapCnt)
+				else if(swapCnt>=mission15Val2)
 				{
 					
 					DisplayMission.text=jumpCnt +"/"+ mission15Val1+" "+mission15Val2+ "/" + mission15Val2;

@@ -193,13 +193,4 @@ public class DemoTests : SceneTest
 		Host.Seconds(1.3f);
 		Assert.Contains("button_up at (x:512.00, y:288.00", Drawn);
 	}
-
-	// Job 5
-	[Fact]
-	public void NotfDisableFindsTheAnimatorUnderIt()
-	{
-		Host.Load("Notification");
-		Host.Frames(1);
-		Assert.Same(Find("Panel").GetComponent<Animator>(), Private<Animator>(Find("Notification").GetComponent<NotfDisable>(), "anim"));
-	}
 }

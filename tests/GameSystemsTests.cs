@@ -239,13 +239,15 @@ public class GameSystemsTests : GameSceneTest
 		Assert.InRange(At.z - at.z, 3, 4);
 	}
 
-	// Job 4: a new player's mission (level 1) shows at start with its progress; at 500 m the
-	// notice says it is done and the unlock flag moves on to level 2, now the furthest.
+	// Job 4: a new player's mission (level 1) shows at start with its progress, on the notice that
+	// NotfDisable animates; at 500 m the notice says it is done and the unlock flag moves on to
+	// level 2, now the furthest.
 	[Fact]
 	public void ANewPlayersFirstMissionCompletesAt500Metres()
 	{
 		Begin();
 		Assert.Equal("Level 1: Run 500 m", TextOf("missionText"));
+		Assert.Same(Find("missionPanel").GetComponent<Animator>(), Private<Animator>(Find("missionNotification").GetComponent<NotfDisable>(), "anim"));
 		Run("seconds 10");
 		Assert.Equal((int)game.distance + "/500", TextOf("missionProgress"));
 		Until(() => gameDb.getLevel2() == "true");
@@ -253,6 +255,21 @@ public class GameSystemsTests : GameSceneTest
 		Assert.Equal("Congrats!-You Have Completed This Level", TextOf("missionText"));
 		Assert.Equal("false", gameDb.getLevel1());
 		Assert.Equal(2, gameDb.getFinalLevel());
+		Assert.Equal("500/500", TextOf("missionProgress"));
+	}
+
+	// A first run that passed 200 m without finishing raised the saved level past the furthest:
+	// the next run still plays level 1, which completes at 500 m.
+	[Fact]
+	public void ALevelRaisedPastTheFurthestPlaysTheFurthestMission()
+	{
+		gameDb.setLevel(2);
+		Begin();
+		Assert.Equal("Level 1: Run 500 m", TextOf("missionText"));
+		Assert.Equal("0/500", TextOf("missionProgress"));
+		game.distance = 499.9f;
+		Run("frames 2");
+		Assert.Equal("true", gameDb.getLevel2());
 		Assert.Equal("500/500", TextOf("missionProgress"));
 	}
 
@@ -319,6 +336,19 @@ public class GameSystemsTests : GameSceneTest
 			Until(() => shop.but[0].gameObject.activeSelf, 30);
 		}
 		Assert.Equal(28, gameDb.getFinalLevel());
+	}
+
+	// Level 15 (7 jumps and 7 swaps) shows each goal as met once its counter reaches it.
+	[Fact]
+	public void LevelFifteenShowsEachGoalMetOnceReached()
+	{
+		AtLevel(15, 15);
+		Begin();
+		Assert.Equal("0/7 0/7", TextOf("missionProgress"));
+		missions.instance.jumpCnt = 3;
+		missions.instance.swapCnt = 9;
+		Run("frames 1");
+		Assert.Equal("3/7 7/7", TextOf("missionProgress"));
 	}
 
 	// A replayed level (the furthest above it): no notice at start, the progress reads full, and
@@ -405,6 +435,25 @@ public class GameSystemsTests : GameSceneTest
 		Until(() => At.z > z0 + 82.5f, 20);
 		Assert.Equal(z0 + 100, Find("hur1").transform.position.z, 2);
 		Assert.Equal(1, game.life);
+	}
+
+	// Restart replays the camera intros with the run still on: nothing is laid, so nothing comes
+	// toward the waiting hero, until they end.
+	[Fact]
+	public void NothingIsLaidWhileTheIntrosReplayAfterRestart()
+	{
+		Load(true);
+		Play();
+		Run("seconds 3\nkey Escape\nclick PauseRestart\nframes 1");
+		List<GameObject> pieces = Private<List<GameObject>>(BgWorld.instance, "pieces");
+		Assert.True(game.intro1Start);
+		while (game.intro1Start || game.intro2Start)
+		{
+			Assert.Empty(pieces);
+			Host.Frames(1);
+		}
+		Run("frames 1");
+		Assert.NotEmpty(pieces);
 	}
 
 	// Job 7, on the right lane beside the hero (a shield on): the tree loops idle until the runner
