@@ -357,11 +357,11 @@ public static class GamePlayScene
 		GameObject[] h = world.hurdlePrefabs = new GameObject[68];
 		Put(h, Host.Prefab("track"), 0, GameStyles.EMPTYHDL, 64, 65, 66);
 		// The tables lay hurdles 16 to 25 in pairs across the two side lanes, so the tall hur3, which
-		// can only be swapped around, stands for 18 and 21 only: no place holds it in both lanes.
-		Put(h, Hurdle("hur1", 0.4f, "small", "jump"), 16, 20, 24);
-		Put(h, Hurdle("hur2", 0.9f, "medium", "jump"), 17, 19, 25);
+		// can only be swapped around, stands for 18 alone: no place holds it in both lanes.
+		Put(h, Hurdle("hur1", 0.4f, "small", "jump"), 16, 19, 20, 21, 24);
+		Put(h, Hurdle("hur2", 0.9f, "medium", "jump"), 17, 25);
 		Put(h, Hurdle("hur4", 1.3f, "big", "jump"), 22, 23);
-		Put(h, Hurdle("hur3", 3, "swap", "swap"), 18, 21);
+		Put(h, Hurdle("hur3", 3, "swap", "swap"), 18);
 		Put(h, Mover("tree", ItemAnimateCtrl.AnimType.idle2fall, ItemAnimateCtrl.MovType.Null, "treeDust"), 26);
 		Put(h, Mover("stone", ItemAnimateCtrl.AnimType.fly2fall, ItemAnimateCtrl.MovType.Null, "stoneDust"), 27);
 		Put(h, Mover("rock", ItemAnimateCtrl.AnimType.idle2disapear, ItemAnimateCtrl.MovType.Null, null), 28);
