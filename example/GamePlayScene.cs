@@ -120,10 +120,12 @@ public static class GamePlayScene
 
 	// A hazard that ItemAnimateCtrl animates and Item moves: a Herofall trigger with idle, fall and
 	// run clips, a renderer, a rigidbody held still until the animation lets it fall, and the
-	// named dust child that ItemAnimateCtrl.Start looks for.
+	// named dust child that ItemAnimateCtrl.Start looks for. It is as low as the medium hurdle, so a
+	// jump clears it: the tables also lay movers in both side lanes at one place (style 25's tree
+	// and stone).
 	static GameObject Mover(string name, ItemAnimateCtrl.AnimType anim, ItemAnimateCtrl.MovType mov, string dust)
 	{
-		GameObject p = Piece(name, "Herofall", 1.6f, 1.5f, 1.2f);
+		GameObject p = Piece(name, "Herofall", 1.6f, 0.9f, 1.2f);
 		AnimationClip idle = Clip("idle", 1), fall = Clip("fall", 0.6f, WrapMode.Once), run = Clip("run", 0.8f);
 		Anim(p, idle, fall, run);
 		p.AddComponent<MeshRenderer>();
