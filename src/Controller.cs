@@ -860,6 +860,9 @@ public class Controller : MonoBehaviour {
         countPanel.active = false;
         PowerUpManager.instance.Reset();
         powerUpReset();
+        // StopAllCoroutines below may cut timeOut's blink short with the hero hidden.
+        cnt = 0;
+        Hero.gameObject.active = true;
 
         
 		timeSprint =0;
@@ -1112,7 +1115,7 @@ public class Controller : MonoBehaviour {
                                     transform.eulerAngles = tmpPos;
 
                                     tmpPos = CameraFollow.instace.transform.position;
-                                    tmpPos.z = posMiddleRef;
+                                    tmpPos.x = posMiddleRef;
                                     CameraFollow.instace.transform.position = tmpPos;
                                     tmpPos = CameraFollow.instace.transform.eulerAngles;
                                     tmpPos.y = 0;
@@ -1177,7 +1180,7 @@ public class Controller : MonoBehaviour {
                                     transform.eulerAngles = tmpPos;
 
                                     tmpPos = CameraFollow.instace.transform.position;
-                                    tmpPos.z = posMiddleRef;
+                                    tmpPos.x = posMiddleRef;
                                     CameraFollow.instace.transform.position = tmpPos;
                                     tmpPos = CameraFollow.instace.transform.eulerAngles;
                                     tmpPos.y = 0;

@@ -104,7 +104,7 @@ public class GameControl : MonoBehaviour
 		Pause.onClick.AddListener(() => {
 		});
 		Revive.onClick.AddListener(() => { relifeGame();});
-		ReviveCloseButton.onClick.AddListener(() => {EnableGameOver(); });
+		ReviveCloseButton.onClick.AddListener(() => {StopCoroutine("ReviveFunc"); ReviveScreen.SetActive(false); EnableGameOver(); });
 		
 		CrownCnt.text = string.Empty + gameDb.getTotalGems();   //get initial data
 		load.active = false;
@@ -288,10 +288,9 @@ public class GameControl : MonoBehaviour
 	/// </summary>
 	void Update()
 	{
-		// Moves the next power-up threshold to the current distance plus the old threshold plus 50
-		// to 199, so the gaps between spawns keep widening.
+		// Moves the next power-up threshold to 50 to 199 metres past the current distance.
 		if(powerupsTargetScore <= GameAttribute.gameAttribute.distance){
-				powerupsTargetScore += (int)GameAttribute.gameAttribute.distance +UnityEngine.Random.Range(50, 200);
+				powerupsTargetScore = (int)GameAttribute.gameAttribute.distance +UnityEngine.Random.Range(50, 200);
 				powerUps.active = true;
 				powerUps.transform.position = new Vector3(powerUps.transform.position.x,powerUps.transform.position.y,((Controller.instace.heroCurZ)+50f));
 		}
@@ -468,7 +467,11 @@ public class GameControl : MonoBehaviour
 		PauseScreen.SetActive(false);
 		GameoverScreen.SetActive(false);
 		Alert.SetActive(false);
-		SoundManager.instance.Resume();
+		if (musicToggle.isOn)
+			SoundManager.instance.Resume();
+		swapBut.active = true;
+		powerUpBut.active = true;
+		Pause.interactable = true;
 		GameAttribute.gameAttribute.Pause(true);
 		StopAllCoroutines();
 		GameAttribute.gameAttribute.Relife();
@@ -486,6 +489,11 @@ public class GameControl : MonoBehaviour
 		Alert.SetActive(false);
 		PauseScreen.SetActive(false);
 		GameoverScreen.SetActive(false);
+		if (musicToggle.isOn)
+			SoundManager.instance.Resume();
+		swapBut.active = true;
+		powerUpBut.active = true;
+		Pause.interactable = true;
 		GameAttribute.gameAttribute.Pause(true);
 		GameAttribute.gameAttribute.Relife();
 	}

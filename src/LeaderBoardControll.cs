@@ -193,9 +193,11 @@ public class LeaderBoardControll : MonoBehaviour
 
     void LoadScores()
     {
-        // Scores are appended, not replaced, so a second load duplicates rows.
+        // Each load replaces the rows of the one before.
         Social.LoadScores(leaderboard, scores =>
         {
+            uScore.Clear();
+            userId.Clear();
             if (scores.Length > 0)
             {
                 foreach (var score in scores)
@@ -224,6 +226,7 @@ public class LeaderBoardControll : MonoBehaviour
     /// </summary>
     void loadUserProfile(IUserProfile[] profiles)
     {
+        uName.Clear();
         foreach (var profile in profiles)
         {
             uName.Add(profile.userName);
@@ -250,6 +253,8 @@ public class LeaderBoardControll : MonoBehaviour
     // Instantiate the Json paresr for Profile 
     IEnumerator jsonParser(string userId, int curIndex,bool board)
     {
+        // The board that asks, as boardIndex moves on while the picture downloads.
+        int boardAt = boardIndex;
         string url = "http://picasaweb.google.com/data/entry/api/user/" + userId + "?alt=json";
         WWW www = new WWW(url);
         yield return www;
@@ -258,7 +263,7 @@ public class LeaderBoardControll : MonoBehaviour
             JsonData jsonData = JsonMapper.ToObject(www.data);
             // Throws if the response lacks this nested path.
             string data = jsonData["entry"]["gphoto$thumbnail"]["$t"].ToString();
-            StartCoroutine(LoadImage(data,curIndex,board));
+            StartCoroutine(LoadImage(data,curIndex,board,boardAt));
         }
         else
         {
@@ -267,7 +272,7 @@ public class LeaderBoardControll : MonoBehaviour
     }
 
     // get Profile Image and Star Display LeaderBoard
-    IEnumerator LoadImage(string url,int curIndex,bool board)
+    IEnumerator LoadImage(string url,int curIndex,bool board,int boardAt)
     {
         Texture2D texture = new Texture2D(100, 100);
 
@@ -276,7 +281,7 @@ public class LeaderBoardControll : MonoBehaviour
         yield return www;
         www.LoadImageIntoTexture(texture);
         if(board){
-			BoardProfileTexture[boardIndex].mainTexture = texture as Texture;
+			BoardProfileTexture[boardAt].mainTexture = texture as Texture;
 			// Rows 0 to 10 also fill the 2D board and show it.
 			if (curIndex <= 10) {
 				BoardProfileTexture2D.texture = texture as Texture;

@@ -26,7 +26,7 @@ public class loadImageUrl : MonoBehaviour {
 		yield return imageURLWWW;
 		if (imageURLWWW.texture != null) {
 			Sprite sprite = new Sprite ();
-			sprite = Sprite.Create (imageURLWWW.texture, new Rect (0, 0, 400, 400), Vector2.zero);
+			sprite = Sprite.Create (imageURLWWW.texture, new Rect (0, 0, imageURLWWW.texture.width, imageURLWWW.texture.height), Vector2.zero);
 			GetComponent <Image>().sprite = sprite;
 		}
 		yield return null;

@@ -714,7 +714,7 @@ public class missions : MonoBehaviour {
 			
 			
 			
-			DisplayMission.text=curMission +"/"+ 500;
+			DisplayMission.text=curMission +"/"+ mission3Val;
 			
 			break;
 		case 4:

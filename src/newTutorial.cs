@@ -77,7 +77,9 @@ public class newTutorial : MonoBehaviour {
 
 		tutBut.gameObject.active = false; 
 		GameAttribute.gameAttribute.Pause (false); 
-		animationControll.instance.SwitchState (Run); 
+		if (!animationControll.instance.currentState (Death)) {
+			animationControll.instance.SwitchState (Run); 
+		}
 	}
 	
 	// Update is called once per frame

@@ -252,8 +252,9 @@ public class GamePlayTests : GameSceneTest
 	}
 
 	// Revive: with fewer than 10 crowns the alert shows and nothing is taken (its close button
-	// leads to the game-over screen); with 10 or more Revive takes 10 and the hero runs again from
-	// (0, 0, -20) with no intro.
+	// leads to the game-over screen, and ends the revive screen's countdown if it runs); with 10 or
+	// more Revive takes 10 and the hero runs again from (0, 0, -20) with no intro, with the controls
+	// that the countdown hid and the music as its toggle is; crowns bought at the alert do the same.
 	[Fact]
 	public void ReviveCostsTenCrowns()
 	{
@@ -266,8 +267,15 @@ public class GamePlayTests : GameSceneTest
 		Assert.Equal(9, gameDb.getTotalGems());
 		Run("click ReviveClose");
 		Assert.NotNull(Find("GameoverScreen"));
+		Begin();
+		Lay(16, -2.1f, 3);
+		Run("seconds 1");
+		GameControl.instance.ReviveCloseButton.onClick.Invoke();
+		Assert.Null(Find("ReviveScreen"));
+		Assert.NotNull(Find("GameoverScreen"));
 		gameDb.setTotalGems(12);
 		Begin();
+		Run("key Escape\ntoggle musicToggle off\nframes 1\nkey Escape");
 		Lay(16, -2.1f, 3);
 		Run("seconds 1\nclick Revive\nframes 1");
 		Assert.Equal(2, gameDb.getTotalGems());
@@ -278,6 +286,24 @@ public class GamePlayTests : GameSceneTest
 		Assert.Equal(1, GameAttribute.gameAttribute.life);
 		Assert.InRange(At.z, -14, -12);
 		Assert.Equal(-2.1f, At.x, 1);
+		for (int revive = 0; revive < 2; revive++)
+		{
+			if (revive == 1)
+			{
+				Run("key Escape\ntoggle musicToggle on\nframes 1\nkey Escape");
+				Lay(16, -2.1f, 3);
+				Run("seconds 1\nclick Revive");
+				Assert.NotNull(Find("Alert"));
+				gameDb.setTotalGems(12);
+				Run("send Canvas relifeOnPurchase\nframes 1");
+				Assert.Equal(2, gameDb.getTotalGems());
+				Assert.Equal(-20, At.z, 1);
+			}
+			Assert.NotNull(Find("swapBut1"));
+			Assert.NotNull(Find("Power Buttons"));
+			Assert.True(GameControl.instance.Pause.interactable);
+			Assert.Equal(revive == 1, SoundManager.instance.bgmSound.isPlaying);
+		}
 	}
 
 	// Herofall rules: a shield or a flight keeps the hero safe; with auto jump only hur3 hurts,

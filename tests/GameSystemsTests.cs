@@ -88,6 +88,11 @@ public class GameSystemsTests : GameSceneTest
 		// A second power-up counts from 10 again.
 		Run("click shield\nframes 1");
 		Assert.Equal("10", TextOf("boostCntText"));
+		// A restart while the hero blinks hidden shows it again.
+		Until(() => !Find("Hero").transform.Find("HeroBoy").gameObject.activeSelf, 25);
+		Run("key Escape\nclick PauseRestart");
+		Assert.True(Find("Hero").transform.Find("HeroBoy").gameObject.activeSelf);
+		Assert.Equal(0, Private<int>(hero, "cnt"));
 	}
 
 	// The other goods: the crown hint also hides after 5 s; 5000 coins become 30 crowns and the
@@ -148,7 +153,8 @@ public class GameSystemsTests : GameSceneTest
 
 	// Job 3: the HUD follows the run; 50 m before the best the board shows it 50 ahead; each
 	// target (200 m, then 200 more) raises the level and pays a reward of the level's band, shown
-	// for 3 s; at the power-up threshold (550 to 749 m) the pick-up is placed 50 ahead.
+	// for 3 s; at the power-up threshold (550 to 749 m) the pick-up is placed 50 ahead, and the next
+	// threshold is 50 to 199 m further on.
 	[Fact]
 	public void TheHudFollowsTheRunAndEachTargetRaisesTheLevel()
 	{
@@ -188,6 +194,7 @@ public class GameSystemsTests : GameSceneTest
 		Until(() => Find("powerUps") != null);
 		Assert.InRange(game.distance, 550, 750);
 		Assert.Equal(hero.heroCurZ + 50, Find("powerUps").transform.position.z, 2);
+		Assert.InRange(Private<int>(GameControl.instance, "powerupsTargetScore") - game.distance, 49, 200);
 	}
 
 	// The reward's band is the new level's: from 10 up 300 to 999 coins or 2 crowns, from 20 up
