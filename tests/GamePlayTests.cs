@@ -286,23 +286,23 @@ public class GamePlayTests : GameSceneTest
 		Assert.Equal(1, GameAttribute.gameAttribute.life);
 		Assert.InRange(At.z, -14, -12);
 		Assert.Equal(-2.1f, At.x, 1);
-		for (int revive = 0; revive < 2; revive++)
+		ControlsBackWithMusic(false);
+		Run("key Escape\ntoggle musicToggle on\nframes 1\nkey Escape");
+		Lay(16, -2.1f, 3);
+		Run("seconds 1\nclick Revive");
+		Assert.NotNull(Find("Alert"));
+		gameDb.setTotalGems(12);
+		Run("send Canvas relifeOnPurchase\nframes 1");
+		Assert.Equal(2, gameDb.getTotalGems());
+		Assert.Equal(-20, At.z, 1);
+		ControlsBackWithMusic(true);
+
+		void ControlsBackWithMusic(bool music)
 		{
-			if (revive == 1)
-			{
-				Run("key Escape\ntoggle musicToggle on\nframes 1\nkey Escape");
-				Lay(16, -2.1f, 3);
-				Run("seconds 1\nclick Revive");
-				Assert.NotNull(Find("Alert"));
-				gameDb.setTotalGems(12);
-				Run("send Canvas relifeOnPurchase\nframes 1");
-				Assert.Equal(2, gameDb.getTotalGems());
-				Assert.Equal(-20, At.z, 1);
-			}
 			Assert.NotNull(Find("swapBut1"));
 			Assert.NotNull(Find("Power Buttons"));
 			Assert.True(GameControl.instance.Pause.interactable);
-			Assert.Equal(revive == 1, SoundManager.instance.bgmSound.isPlaying);
+			Assert.Equal(music, SoundManager.instance.bgmSound.isPlaying);
 		}
 	}
 

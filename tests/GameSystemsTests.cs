@@ -89,9 +89,9 @@ public class GameSystemsTests : GameSceneTest
 		Run("click shield\nframes 1");
 		Assert.Equal("10", TextOf("boostCntText"));
 		// A restart while the hero blinks hidden shows it again.
-		Until(() => !Find("Hero").transform.Find("HeroBoy").gameObject.activeSelf, 25);
+		Until(() => Find("HeroBoy") == null, 25);
 		Run("key Escape\nclick PauseRestart");
-		Assert.True(Find("Hero").transform.Find("HeroBoy").gameObject.activeSelf);
+		Assert.NotNull(Find("HeroBoy"));
 		Assert.Equal(0, Private<int>(hero, "cnt"));
 	}
 
