@@ -10,7 +10,7 @@ public class DemoTests : SceneTest
 	static float Z(string name) { return Find(name).transform.position.z; }
 	static string Drawn { get { return string.Join("\n", GUI.drawn); } }
 
-	// Job 1: the character's items are equipped at start (the unknown ID skipped), a random one on
+	// The character's items are equipped at start (the unknown ID skipped), a random one on
 	// click, a slot click picks its item up and the next puts it back; the viewport follows the markers.
 	[Fact]
 	public void NGUIExamplesEquipItemsAndFitTheViewport()
@@ -58,7 +58,7 @@ public class DemoTests : SceneTest
 		Assert.Equal("Plate", extra.GetComponent<InvEquipment>().GetItem(InvBaseItem.Slot.Body).baseItem.name);
 	}
 
-	// Job 2: the player moves a lane a key, eased, and no further than the edge lanes; the camera
+	// The player moves a lane a key, eased, and no further than the edge lanes; the camera
 	// follows its z; the chunks scroll at 10 a second and are removed past x 110.
 	[Fact]
 	public void CurvedWorldRunnerMovesLanesAndScrollsChunks()
@@ -77,7 +77,7 @@ public class DemoTests : SceneTest
 		Assert.InRange(Time.time, 5f, 5.15f);
 	}
 
-	// Job 2: the camera keeps within 20 of the centre; three animals are spawned within 5 s and
+	// The camera keeps within 20 of the centre; three animals are spawned within 5 s and
 	// wander on from destination to destination; FPS shows the frame rate.
 	[Fact]
 	public void CurvedWorldParkMovesTheCameraSpawnsAnimalsThatWanderAndShowsTheFrameRate()
@@ -108,7 +108,7 @@ public class DemoTests : SceneTest
 		finally { Agent.mainSpeed = 1; }
 	}
 
-	// Job 2: the ball falls through a ground tagged Player, is put back above the centre below
+	// The ball falls through a ground tagged Player, is put back above the centre below
 	// -20, and gets an impulse up (slowing its fall) from the ground once it is untagged.
 	[Fact]
 	public void FootballIsPushedByAnythingButThePlayerAndPutBackWhenItFalls()
@@ -128,7 +128,7 @@ public class DemoTests : SceneTest
 		Assert.InRange(ball.position.y, -1.5f, 0.5f);
 	}
 
-	// Job 3: the explosion goes after its 2 s; the sparks are turned at random; the light's and
+	// The explosion goes after its 2 s; the sparks are turned at random; the light's and
 	// the particles' loops keep running; the billboard's copy of the mesh faces the camera; the wall takes a click.
 	[Fact]
 	public void WarFXHelpersDeleteTurnFlickerAndFaceTheCamera()
@@ -161,7 +161,7 @@ public class DemoTests : SceneTest
 		Assert.DoesNotContain("Exception", log.ToString());
 	}
 
-	// Job 4: the button slides in from the left after its delay to 40% of the screen, is drawn with
+	// The button slides in from the left after its delay to 40% of the screen, is drawn with
 	// the pressed frame 2 pixels lower while held, reports one release over it, and slides out and back.
 	[Fact]
 	public void Button3SlidesInReportsAReleaseOnceAndSlidesOutAndBack()

@@ -8,7 +8,7 @@ using Xunit;
 public class GamePlayTests : GameSceneTest
 {
 
-	// Job 1: Play sets the hero running with the music and the distance counting; Pause stops it.
+	// Play sets the hero running with the music and the distance counting; Pause stops it.
 	[Fact]
 	public void PlayRunsTheHeroAndPauseStopsIt()
 	{
@@ -36,7 +36,7 @@ public class GamePlayTests : GameSceneTest
 		Assert.True(anim.IsPlaying("Run"));
 	}
 
-	// Job 2: a fresh start flies the camera along doIntro1's paths 0 to 3 in turn with the intro
+	// A fresh start flies the camera along doIntro1's paths 0 to 3 in turn with the intro
 	// music, then doIntro2 hands it to CameraFollow and swaps in the run's music; after a revive it
 	// follows the hero at once.
 	[Fact]
@@ -71,7 +71,7 @@ public class GamePlayTests : GameSceneTest
 		Assert.Equal(At + new Vector3(0, 3, -5), cam.position);
 	}
 
-	// Job 3: keys A and D, swipes and the swap button move the hero between the side lanes.
+	// Keys A and D, swipes and the swap button move the hero between the side lanes.
 	[Fact]
 	public void KeysSwipesAndTheSwapButtonChangeLanes()
 	{
@@ -112,7 +112,7 @@ public class GamePlayTests : GameSceneTest
 		}
 	}
 
-	// Job 4: key W, a tap and the jump button each lift the hero off the floor; it lands again.
+	// Key W, a tap and the jump button each lift the hero off the floor; it lands again.
 	[Fact]
 	public void KeyTapAndJumpButtonJump()
 	{
@@ -141,7 +141,7 @@ public class GamePlayTests : GameSceneTest
 		return t;
 	}
 
-	// Job 5: the wallRight RtTurn piece makes the hero curve right and run along +x with its lanes
+	// The wallRight RtTurn piece makes the hero curve right and run along +x with its lanes
 	// on z through the piece (right lane at z - 2.1); wallLeft LtTurn turns it back, and the same
 	// pair the other way round runs it along -x and back.
 	[Fact]
@@ -172,7 +172,7 @@ public class GamePlayTests : GameSceneTest
 		}
 	}
 
-	// Job 6: Coin triggers named smallCoin, mediumCoin and bigCoin add 10, 20 and 30 to the run's
+	// Coin triggers named smallCoin, mediumCoin and bigCoin add 10, 20 and 30 to the run's
 	// coins and the saved total and show the coin's effect; a coin of another name adds nothing.
 	[Fact]
 	public void CoinsAddTheirValueByName()
@@ -194,7 +194,7 @@ public class GamePlayTests : GameSceneTest
 		Assert.True(small.transform.Find("Coin").gameObject.activeSelf);
 	}
 
-	// Job 7: the Item pick-up turns the magnet on; food reaching it adds 6 coins and flies to the
+	// The Item pick-up turns the magnet on; food reaching it adds 6 coins and flies to the
 	// hero; the magnet goes off after its time.
 	[Fact]
 	public void TheMagnetPickUpDrawsFoodToTheHero()
@@ -216,7 +216,7 @@ public class GamePlayTests : GameSceneTest
 		Assert.False(GameAttribute.gameAttribute.PowerUpActive);
 	}
 
-	// Job 8: a Herofall obstacle plays the death clip, takes the life and saves the better
+	// A Herofall obstacle plays the death clip, takes the life and saves the better
 	// distance; the revive screen's slider fills, then the game-over screen shows the run; the
 	// restart button starts a new run from posStart with the intros.
 	[Fact]

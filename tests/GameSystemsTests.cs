@@ -37,7 +37,7 @@ public class GameSystemsTests : GameSceneTest
 		Play();
 	}
 
-	// Job 1: the shop's buttons follow the coins (white and how many they cover, else grey with 0),
+	// The shop's buttons follow the coins (white and how many they cover, else grey with 0),
 	// each hint shows for 5 s; auto jump takes 300 coins, hides the buttons, shows its banner for
 	// 2 s and the countdown 10 to 0, lifting the hero at jump triggers by their name; then the hero
 	// blinks and the buttons come back.
@@ -127,7 +127,7 @@ public class GameSystemsTests : GameSceneTest
 		Assert.All(shop.ban, b => Assert.False(b.activeSelf));
 	}
 
-	// Job 2: a powerUp pick-up makes the hero fly at 25 with no gravity for a countdown of 5 (2 s
+	// A powerUp pick-up makes the hero fly at 25 with no gravity for a countdown of 5 (2 s
 	// each), then it runs at its own speed again (8 once past 100 m).
 	[Fact]
 	public void ThePowerUpPickUpMakesTheHeroFly()
@@ -151,7 +151,7 @@ public class GameSystemsTests : GameSceneTest
 		Assert.Equal(8, At.z - z, 1);
 	}
 
-	// Job 3: the HUD follows the run; 50 m before the best the board shows it 50 ahead; each
+	// The HUD follows the run; 50 m before the best the board shows it 50 ahead; each
 	// target (200 m, then 200 more) raises the level and pays a reward of the level's band, shown
 	// for 3 s; at the power-up threshold (550 to 749 m) the pick-up is placed 50 ahead, and the next
 	// threshold is 50 to 199 m further on.
@@ -217,7 +217,7 @@ public class GameSystemsTests : GameSceneTest
 		Assert.Equal(reward[3] == "Crowns" ? n : 0, gameDb.getTotalGems());
 	}
 
-	// Job 3, music and pause: the toggle off saves "false" and stops the music, on saves "true" and
+	// Music and pause: the toggle off saves "false" and stops the music, on saves "true" and
 	// resumes it; Escape shows the pause screen and pauses (the hero and the animals coming at it
 	// stand still), Escape again hides it and runs on.
 	[Fact]
@@ -246,7 +246,7 @@ public class GameSystemsTests : GameSceneTest
 		Assert.InRange(At.z - at.z, 3, 4);
 	}
 
-	// Job 4: a new player's mission (level 1) shows at start with its progress, on the notice that
+	// A new player's mission (level 1) shows at start with its progress, on the notice that
 	// NotfDisable animates; at 500 m the notice says it is done and the unlock flag moves on to
 	// level 2, now the furthest.
 	[Fact]
@@ -374,7 +374,7 @@ public class GameSystemsTests : GameSceneTest
 		Assert.Equal(6, gameDb.getFinalLevel());
 	}
 
-	// Job 5: with the tutorial flag "true", a jump trigger pauses the run and shows its hint by
+	// With the tutorial flag "true", a jump trigger pauses the run and shows its hint by
 	// name; tutButton hides it and the run goes on (the flag stays); a swap trigger pauses with
 	// swapImages, clears the flag and turns the tutorial off. With the flag "false" it is off.
 	[Fact]
@@ -414,7 +414,7 @@ public class GameSystemsTests : GameSceneTest
 		Assert.Null(Find("tutorial"));
 	}
 
-	// Job 6: with one pattern filled (style 1), the builder lays it from 50 ahead every 48, each
+	// With one pattern filled (style 1), the builder lays it from 50 ahead every 48, each
 	// piece at its lane (2.1 apart), row (4 apart) and offset (track 1.2 up, 4 on), with its
 	// background and spinning coins; a piece 30 behind is gone, later patterns come as the hero
 	// runs (under a shield, for the hurdles on its lane).
@@ -463,7 +463,7 @@ public class GameSystemsTests : GameSceneTest
 		Assert.NotEmpty(pieces);
 	}
 
-	// Job 7, on the right lane beside the hero (a shield on): the tree loops idle until the runner
+	// On the right lane beside the hero (a shield on): the tree loops idle until the runner
 	// is under 2 s away, then falls and shows its dust; the stone waits 6 up, unseen, then drops
 	// under gravity with its fire, lands, and parks at resetPos after its waits; the rock drops and
 	// freezes; the rabbit sways across once under 4 s away; deer and rhino come at 3 and 6.
@@ -530,7 +530,7 @@ public class GameSystemsTests : GameSceneTest
 		Assert.Equal(1, game.life);
 	}
 
-	// Job 8: Play runs, Pause idles; a jump plays one of the two jump clips (both come up) and
+	// Play runs, Pause idles; a jump plays one of the two jump clips (both come up) and
 	// runs again when it is 95% through; an obstacle plays Death once, then DeathIdle loops.
 	[Fact]
 	public void TheHeroAnimationFollowsControllersStates()
@@ -566,7 +566,7 @@ public class GameSystemsTests : GameSceneTest
 		void OnEnable() { count++; }
 	}
 
-	// Job 9: while the hero runs the cloud strips move and each wraps behind the other at the
+	// While the hero runs the cloud strips move and each wraps behind the other at the
 	// target, and a random particle restarts every 15 s; the windmill and the sun's rays spin; a
 	// laid coin spins (CoinAnimation) until reset, and a coin taken hides, shows its effect and
 	// points for 1.5 s, then comes back; the music is muted while the sound flag is "false".

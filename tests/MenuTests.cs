@@ -13,7 +13,7 @@ public class MenuTests : SceneTest
 		Assert.Equal(y, p.y, 1);
 	}
 
-	// Job 1: timeManager counts sec x 60 frames (sec 2) twice: the icon replaces the logo, then Loading shows and MainScreen opens.
+	// timeManager counts sec x 60 frames (sec 2) twice: the icon replaces the logo, then Loading shows and MainScreen opens.
 	[Fact]
 	public void SplashShowsTheIconThenLoadsTheMainScreen()
 	{
@@ -32,7 +32,7 @@ public class MenuTests : SceneTest
 		Assert.Equal("MainScreen", Host.scene);
 	}
 
-	// Job 2: logoTime saves the new player's tutorial flag, shows the menu after 3 s, follows its
+	// logoTime saves the new player's tutorial flag, shows the menu after 3 s, follows its
 	// toggle, and holds the game scene until the play-now button.
 	[Fact]
 	public void MainScreenShowsTheMenuAndOpensTheHeldGameScene()
@@ -57,7 +57,7 @@ public class MenuTests : SceneTest
 		Assert.Equal("MyGamePlay", Host.scene);
 	}
 
-	// Job 3: Play slides in; each drawer slides out with its ease and sends Play away, a second click
+	// Play slides in; each drawer slides out with its ease and sends Play away, a second click
 	// brings both back, one drawer closes the others; Play, links, Exit and Escape.
 	[Fact]
 	public void MenuDrawersSlideAndButtonsLeave()
@@ -91,7 +91,7 @@ public class MenuTests : SceneTest
 		}
 	}
 
-	// Job 4: EventControl saves the tutorial toggle each frame; Back and Escape reopen the level
+	// EventControl saves the tutorial toggle each frame; Back and Escape reopen the level
 	// screen, Next stores the game scene and opens LoadScene, whose BoostNext (loadScene) opens "loading".
 	[Fact]
 	public void LevelScreenSavesTheToggleAndLeadsToLoading()
@@ -117,7 +117,7 @@ public class MenuTests : SceneTest
 		Assert.Equal("loading", Host.scene);
 	}
 
-	// Job 5: the loading screen shows the first mission and the title, then opens the stored scene
+	// The loading screen shows the first mission and the title, then opens the stored scene
 	// after waitTime (3 s); the name is read before the wait.
 	[Fact]
 	public void LoadingShowsTheMissionThenOpensTheStoredScene()
@@ -135,7 +135,7 @@ public class MenuTests : SceneTest
 		Assert.Equal("LevelScene", Host.scene);
 	}
 
-	// Job 6: from level 11 the second character shows; a left swipe brings the next in and the
+	// From level 11 the second character shows; a left swipe brings the next in and the
 	// current out, not past the last; a right swipe the previous.
 	[Fact]
 	public void CharacterInfoSlidesWithSwipes()
@@ -156,7 +156,7 @@ public class MenuTests : SceneTest
 		AssertAt(806.2f, 40, "Character3");
 	}
 
-	// Job 7: MoreGamesControl shows only its first entry; loadImageUrl downloads the logo (served
+	// MoreGamesControl shows only its first entry; loadImageUrl downloads the logo (served
 	// here) and sets it as the entry's sprite.
 	[Fact]
 	public void MoreGamesShowsItsFirstEntryWithTheDownloadedLogo()
@@ -168,7 +168,7 @@ public class MenuTests : SceneTest
 		Assert.Equal(logo, Find("MoreGame1").GetComponent<Image>().sprite.texture.data);
 	}
 
-	// Job 8: the store panel of the level screen reads the item to buy; Play reopens the level screen
+	// The store panel of the level screen reads the item to buy; Play reopens the level screen
 	// and Home the main screen.
 	[Fact]
 	public void StoreReadsTheItemAndLeavesByHomeOrPlay()
@@ -185,7 +185,7 @@ public class MenuTests : SceneTest
 		Assert.Equal("MainScreen", Host.scene);
 	}
 
-	// Job 9: from the first scene to the game by a player's clicks; the hero waits for Play, then runs.
+	// From the first scene to the game by a player's clicks; the hero waits for Play, then runs.
 	[Fact]
 	public void TheWholeWayFromSplashToTheGame()
 	{

@@ -6,9 +6,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Issue 8 through the host's builders: the leaderboard (on the Play Games stand-in, with a board file
-// written here), the store (nothing is paid unless a test marks it), ads, crowns, sharing, links and
-// analytics. Only Asha's profile (id a) is served here, so the other rows' requests fail (404).
+// The leaderboard (on the Play Games stand-in, with a board file written here), the store (nothing
+// is paid unless a test marks it), ads, crowns, sharing, links and analytics, through the host's
+// builders. Only Asha's profile (id a) is served here, so the other rows' requests fail (404).
 public class StoreAndBoardTests : GameSceneTest, IDisposable
 {
 	readonly string boardFile = Path.GetTempFileName();
@@ -48,7 +48,7 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 		Host.Seconds(3);
 	}
 
-	// Job 1: with the menu, LeaderBoardControll signs in and loads the board: the rows' names and
+	// With the menu, LeaderBoardControll signs in and loads the board: the rows' names and
 	// scores, the player's name, score and rank; a row's picture is the one its profile JSON names,
 	// and each other row's failed profile request is logged.
 	[Fact]
@@ -65,7 +65,7 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 		Assert.Null(Find("Alert"));
 	}
 
-	// Job 2: each whole metre equal to a score brings the next board (1..5, 0, 1) 50 ahead of the
+	// Each whole metre equal to a score brings the next board (1..5, 0, 1) 50 ahead of the
 	// hero with that player's name, once per metre; a failed picture request is logged.
 	[Fact]
 	public void InRunBoardsShowEachPlayerReached()
@@ -87,7 +87,7 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 		Assert.Equal(6, Count("ERROR: "));
 	}
 
-	// Job 3: signed in, the Leaderboard button posts the saved best and shows the board; when the
+	// Signed in, the Leaderboard button posts the saved best and shows the board; when the
 	// post fails, LbAlert shows instead.
 	[Fact]
 	public void LeaderboardButtonPostsTheBestAndShowsTheBoard()
@@ -126,7 +126,7 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 		Assert.DoesNotContain("Leaderboard YOUR_LEADERBOARD_ID", log.ToString());
 	}
 
-	// Job 4: the store loads at Start (products, billing set-up); a buy button answers Purchase
+	// The store loads at Start (products, billing set-up); a buy button answers Purchase
 	// Failed with the stand-in's reason; a SKU the test marks paid is bought, consumed and credited.
 	[Fact]
 	public void StoreLoadsAndOnlyAPaidPurchaseIsCredited()
@@ -164,7 +164,7 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 		Assert.Equal(1, Count("Connection Responce"));
 	}
 
-	// Job 5: Resume and Restart ask for an interstitial, game over shows it and its close adds 20
+	// Resume and Restart ask for an interstitial, game over shows it and its close adds 20
 	// coins; a closed video ad still marked loaded is destroyed.
 	[Fact]
 	public void InterstitialsAreAskedShownAndPayAndAClosedVideoIsDestroyed()
@@ -199,7 +199,7 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 		Assert.Equal(0, gameDb.getTotalCoin());
 	}
 
-	// Job 6: Share, Like and Leaderboard give 3, 2 and 5 crowns once each; Share starts a send
+	// Share, Like and Leaderboard give 3, 2 and 5 crowns once each; Share starts a send
 	// intent with the saved best; Like and More Games open their addresses; Quit quits.
 	[Fact]
 	public void GameOverButtonsGiveCrownsOnceShareOpenLinksAndQuit()
@@ -217,7 +217,7 @@ public class StoreAndBoardTests : GameSceneTest, IDisposable
 		Assert.True(Host.quit);
 	}
 
-	// Job 7: the analytics session starts with its key at Start and ends when main is destroyed:
+	// The analytics session starts with its key at Start and ends when main is destroyed:
 	// by a scene change, or when the player quits (Escape on the main screen).
 	[Fact]
 	public void AnalyticsSessionStartsAndEndsWithTheScene()
