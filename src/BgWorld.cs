@@ -140,7 +140,7 @@ public class BgWorld : MonoBehaviour
 				continue;
 			}
 			Vector3 local = new Vector3((c.lane - 2) * Controller.refOff / 2, 0, c.row * rowStep) + c.offset + style.styleOffset;
-			GameObject go = (GameObject)Instantiate(prefabs[c.id], cursor + rot * local, rot * Quaternion.Euler(c.angle));
+			GameObject go = Instantiate(prefabs[c.id], cursor + rot * local, rot * Quaternion.Euler(c.angle));
 			go.name = prefabs[c.id].name;
 			pieces.Add(go);
 

@@ -751,7 +751,7 @@ public class Controller : MonoBehaviour {
     {
         print("initEffect");
 
-        GameObject go = (GameObject)Instantiate(prefab, transform.position, Quaternion.identity);
+        GameObject go = Instantiate(prefab, transform.position, Quaternion.identity);
         go.transform.parent = transform;
         go.transform.localPosition = new Vector3(go.transform.localPosition.x - 1.2f, go.transform.localPosition.y + 3f, go.transform.localPosition.z + 1.3f);
     }
@@ -777,7 +777,7 @@ public class Controller : MonoBehaviour {
 		   if (Vector3.Distance(coin.position, basketEfft.transform.position) < 0.6f ) 
 			{
 				isLoop = false;
-				GameObject go = (GameObject)Instantiate( effectCoin, basketEfft.transform.position, Quaternion.identity  ) ;		
+				GameObject go = Instantiate( effectCoin, basketEfft.transform.position, Quaternion.identity  ) ;		
 				go.transform.parent = basketEfft.transform;
 				go.transform.localPosition = new Vector3( go.transform.localPosition.x, go.transform.localPosition.y, go.transform.localPosition.z);
 
@@ -811,7 +811,7 @@ public class Controller : MonoBehaviour {
 					SoundManager.instance.PlayingSound("GetCoin");
 				}
 				
-				GameObject go = (GameObject)Instantiate( effectCoin, basketEfft.transform.position, Quaternion.identity  ) ;		
+				GameObject go = Instantiate( effectCoin, basketEfft.transform.position, Quaternion.identity  ) ;		
 				go.transform.parent = basketEfft.transform;
 				go.transform.localPosition = new Vector3( go.transform.localPosition.x, go.transform.localPosition.y, go.transform.localPosition.z);
 				useAbsorb = false;

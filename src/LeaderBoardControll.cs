@@ -281,14 +281,14 @@ public class LeaderBoardControll : MonoBehaviour
         yield return www;
         www.LoadImageIntoTexture(texture);
         if(board){
-			BoardProfileTexture[boardAt].mainTexture = texture as Texture;
+			BoardProfileTexture[boardAt].mainTexture = texture;
 			// Rows 0 to 10 also fill the 2D board and show it.
 			if (curIndex <= 10) {
-				BoardProfileTexture2D.texture = texture as Texture;
+				BoardProfileTexture2D.texture = texture;
 				StartCoroutine("bestTargetText");
 			}
         }else{
-			userProfileTexture[curIndex].texture = texture as Texture;
+			userProfileTexture[curIndex].texture = texture;
         }
     } 
   
@@ -308,7 +308,7 @@ public class LeaderBoardControll : MonoBehaviour
         www.LoadImageIntoTexture(texture);
         if (userProfileTexture != null)
         {
-           MyProfileTexture.texture = texture as Texture;
+           MyProfileTexture.texture = texture;
         }
     }
     private void BoardData(int index)

@@ -9,7 +9,7 @@ public class WFX_ParticleMeshBillboard : MonoBehaviour {
 	
 	void Awake () {
 		// Works on a copy so rewriting vertices leaves the shared mesh asset untouched.
-		mesh = Instantiate(GetComponent<ParticleSystemRenderer>().mesh) as Mesh;
+		mesh = Instantiate(GetComponent<ParticleSystemRenderer>().mesh);
 		GetComponent<ParticleSystemRenderer>().mesh = mesh;
 		vertices = new Vector3[mesh.vertices.Length];
 		for (int i = 0; i < vertices.Length; i++) {

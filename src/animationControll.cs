@@ -43,7 +43,7 @@ public class animationControll : MonoBehaviour {
 	{
 		// instance is only set in Start, so it is null for anyone reading it earlier.
 		instance=this;
-		anim = GetComponent<Animation>() as Animation;	
+		anim = GetComponent<Animation>();	
 		state=this.idleAnimation;
 	}
 	

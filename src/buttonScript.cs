@@ -16,11 +16,11 @@ public class buttonScript : MonoBehaviour {
 	private UIAnimation play,info,set,con;
 	void Start () 
 	{
-		play=Playbut.GetComponent<UIAnimation>() as UIAnimation;
+		play=Playbut.GetComponent<UIAnimation>();
 		// drawerBut needs at least three buttons: index 0 is info, 1 is set, 2 is con.
-		info=drawerBut[0].GetComponent<UIAnimation>() as UIAnimation;
-		set=drawerBut[1].GetComponent<UIAnimation>() as UIAnimation;
-		con=drawerBut[2].GetComponent<UIAnimation>() as UIAnimation;
+		info=drawerBut[0].GetComponent<UIAnimation>();
+		set=drawerBut[1].GetComponent<UIAnimation>();
+		con=drawerBut[2].GetComponent<UIAnimation>();
 		
 		Playbut.onClick.AddListener(() => {
 			PlayButClick ();});

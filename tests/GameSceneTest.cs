@@ -28,7 +28,7 @@ public abstract class GameSceneTest : SceneTest
 	protected static GameObject Lay(int id, float x, float dz, Quaternion rot = default(Quaternion))
 	{
 		GameObject prefab = BgWorld.instance.hurdlePrefabs[id];
-		GameObject go = (GameObject)Object.Instantiate(prefab, new Vector3(x, 0, At.z + dz), rot == default(Quaternion) ? Quaternion.identity : rot);
+		GameObject go = Object.Instantiate(prefab, new Vector3(x, 0, At.z + dz), rot == default(Quaternion) ? Quaternion.identity : rot);
 		go.name = prefab.name;
 		ItemAnimateCtrl a = go.GetComponent<ItemAnimateCtrl>();
 		if (a != null) a.PlayAnimation(go.GetComponent<Collider>());

@@ -38,7 +38,6 @@ namespace UnityEngine
 		{
 			return (T)Clone(original, g => { g.transform.position = position; g.transform.rotation = rotation; });
 		}
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate<Object>(original, position, rotation); }
 
 		static Object Clone(Object original, Action<GameObject> place)
 		{
