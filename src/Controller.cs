@@ -5,11 +5,10 @@ using UnityEngine.UI;
 public class Controller : MonoBehaviour {
 	
 	//Character animator
-	private const int Run = 0;
 	/// <summary>
-	/// Animator state indices handed to animationControll. currentState(2) in UpdateAction is
-	/// Death.
+	/// Animator state indices handed to animationControll.
 	/// </summary>
+	private const int Run = 0;
 	private const int Jump = 1;
 	private const int Death = 2;
 	private const int Idle = 4;
@@ -112,7 +111,7 @@ public class Controller : MonoBehaviour {
 	 public Vector3 turnDelta;
 
 	public float posMiddleRef = 0;
-	public float posLeftRef = -2.1f;
+	public float posLeftRef = -refOff;
 	public float posRightRef = refOff;
 
 	private Transform targetRot;
@@ -231,7 +230,7 @@ public class Controller : MonoBehaviour {
 		magnet.SetActive(false);
         myController = transform.gameObject.GetComponent<CharacterController>();
         posMiddleRef = 0;
-        posLeftRef = -2.1f;
+        posLeftRef = -refOff;
         posRightRef = refOff;
 
         basket = GameObject.Find("basket");
@@ -575,7 +574,7 @@ public class Controller : MonoBehaviour {
                 }
                 else if (positionStand == Position.Right)
                 {
-                    yLngTurnOff = -2.1f;
+                    yLngTurnOff = -refOff;
                 }
                 maxTurnPathCnt = 4;
             }
@@ -587,7 +586,7 @@ public class Controller : MonoBehaviour {
                 }
                 else if (positionStand == Position.Right)
                 {
-                    yLngTurnOff = -2.1f;
+                    yLngTurnOff = -refOff;
                 }
                 maxTurnPathCnt = 3;
             }
@@ -849,7 +848,7 @@ public class Controller : MonoBehaviour {
 		isMultiply = false;
 		magnet.SetActive(false);
         posMiddleRef = 0;
-        posLeftRef = -2.1f;
+        posLeftRef = -refOff;
         posRightRef = refOff;
         moveStyle = MOVING_STRAIGHT;
         preMoveStyle = moveStyle;
@@ -1017,7 +1016,7 @@ public class Controller : MonoBehaviour {
                         }
                         else if (!Input.GetMouseButton(0) && mouseClick && leftRightMove == false 
                             && autoSwapActivate == false && autoJumpActivate == false
-                            && flyingEnable == false || animationControll.instance.currentState(2))
+                            && flyingEnable == false || animationControll.instance.currentState(Death))
                         {
                             // This is reached while the death animation plays. Through operator
                             // precedence it is also reached after a tap ends with no lane move,

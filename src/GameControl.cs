@@ -178,7 +178,7 @@ public class GameControl : MonoBehaviour
 	public void RestartFunc()
 	{
 		Controller.instace.isPlaying = true;
-		animationControll.instance.SwitchState(0);
+		animationControll.instance.SwitchState(Run);
 		restartGame();
 		
 	}
@@ -208,55 +208,55 @@ public class GameControl : MonoBehaviour
 		// choose crowns.
 		int a = UnityEngine.Random.Range(0,6);
 		if(a == 0 || a == 2 || a == 4  || a == 6)
-			rewardIndex = 0;
+			rewardIndex = Coins;
 		else
-			rewardIndex =1;
+			rewardIndex =Crowns;
 		print("index "  + rewardIndex);
 		// Level bands are checked from the highest down, so level 25 lands in the 20 band and gets
 		// 1000 to 1499 coins or 3 to 4 crowns.
 		if(gameDb.getLevel() >= 30){
-			if(rewardIndex == 0){
+			if(rewardIndex == Coins){
 				int reward = UnityEngine.Random.Range(1500, 2000);
 				rewardText.text = "Reward : " +reward + " Coins"; 
 				gameDb.setTotalCoin(gameDb.getTotalCoin() + reward);
 				print("Reward : " + reward +" Coins");
-			}else if (rewardIndex == 1){
+			}else if (rewardIndex == Crowns){
 				int reward = UnityEngine.Random.Range(5, 10);
 				rewardText.text = "Reward : " +reward + " Crowns"; 
 				gameDb.setTotalGems(gameDb.getTotalGems()+reward);
 				print("Reward : " + reward +" Crowns");
 			}
 		}else if(gameDb.getLevel() >=20){
-			if(rewardIndex == 0){
+			if(rewardIndex == Coins){
 				int reward = UnityEngine.Random.Range(1000, 1500);
 				rewardText.text = "Reward : " +reward + " Coins"; 
 				gameDb.setTotalCoin(gameDb.getTotalCoin() + reward);
 				print("Reward : " + reward +" Coins");
-			}else if (rewardIndex == 1){
+			}else if (rewardIndex == Crowns){
 				int reward = UnityEngine.Random.Range(3, 5);
 				rewardText.text = "Reward : " +reward + " Crowns"; 
 				gameDb.setTotalGems(gameDb.getTotalGems()+reward);
 				print("Reward : " + reward +" Crowns");
 			}
 		}else if(gameDb.getLevel() >=10){
-			if(rewardIndex == 0){
+			if(rewardIndex == Coins){
 				int reward = UnityEngine.Random.Range(300, 1000);
 				rewardText.text = "Reward : " +reward + " Coins"; 
 				gameDb.setTotalCoin(gameDb.getTotalCoin() + reward);
 				print("Reward : " + reward +" Coins");
-			}else if (rewardIndex == 1){
+			}else if (rewardIndex == Crowns){
 				int reward = UnityEngine.Random.Range(2, 3);
 				rewardText.text = "Reward : " +reward + " Crowns"; 
 				gameDb.setTotalGems(gameDb.getTotalGems()+reward);
 				print("Reward : " + reward +" Crowns");
 			}
 		}else{
-			if(rewardIndex == 0){
+			if(rewardIndex == Coins){
 				int reward = UnityEngine.Random.Range(100, 300);
 				rewardText.text = "Reward : " +reward + " Coins"; 
 				gameDb.setTotalCoin(gameDb.getTotalCoin() + reward);
 				print("Reward : " + reward +" Coins");
-			}else if (rewardIndex == 1){
+			}else if (rewardIndex == Crowns){
 				int reward = UnityEngine.Random.Range(1, 3);
 				rewardText.text = "Reward : " +reward + " Crowns"; 
 				gameDb.setTotalGems(gameDb.getTotalGems()+reward);
