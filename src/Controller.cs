@@ -22,9 +22,8 @@ public class Controller : MonoBehaviour {
 	public const float refOff = 2.1f;
 	
 	public float heroCurZ;
-	private int cnt = 0;
 	private int blinkCnt = 0;
-	private string name;
+	private string jumpTriggerName;
 	
 	private Button play, pause;
 
@@ -355,7 +354,7 @@ public class Controller : MonoBehaviour {
                 upButClick = true;
                 // The trigger's name sets the lift in DeerJump. It stays stored until the next
                 // jump trigger.
-                name = col.gameObject.name;
+                jumpTriggerName = col.gameObject.name;
             }
         }
 
@@ -860,7 +859,7 @@ public class Controller : MonoBehaviour {
         PowerUpManager.instance.Reset();
         powerUpReset();
         // StopAllCoroutines below may cut timeOut's blink short with the hero hidden.
-        cnt = 0;
+        blinkCnt = 0;
         Hero.gameObject.active = true;
 
         
@@ -2428,15 +2427,15 @@ public class Controller : MonoBehaviour {
         // jumpValue.
         if (autoJumpActivate == true)
         {
-            if (name == "small")
+            if (jumpTriggerName == "small")
             {
                 moveDir.y += 5.0f;
             }
-            else if (name == "medium")
+            else if (jumpTriggerName == "medium")
             {
                 moveDir.y += 7.0f;
             }
-            else if (name == "big")
+            else if (jumpTriggerName == "big")
             {
                 moveDir.y += 8.0f;
             }
@@ -2511,9 +2510,9 @@ public class Controller : MonoBehaviour {
         countPanel.active = true;
         cntTxt.text = "" + count;
 
-		// count and cnt are fields, so every running timeOut shares them. A power-up taken during
-		// another's countdown continues from the current count, except flying, which restarts at
-		// 5.
+		// count and blinkCnt are fields, so every running timeOut shares them. A power-up taken
+		// during another's countdown continues from the current count, except flying, which
+		// restarts at 5.
 		while (count > 0) 
         {
 			yield return new WaitForSeconds(2.0f);
@@ -2530,13 +2529,13 @@ public class Controller : MonoBehaviour {
         JSPar.active = false;
         shieldPar.active = false;
 
-        while (cnt < 10)
+        while (blinkCnt < 10)
         {
             yield return new WaitForSeconds(0.1f);
             Hero.gameObject.active = false;
             yield return new WaitForSeconds(0.1f);
             Hero.gameObject.active = true;
-            cnt++;
+            blinkCnt++;
             yield return 0;
         }
 
@@ -2545,7 +2544,7 @@ public class Controller : MonoBehaviour {
 
         PowerUpManager.instance.Reset ();
 
-        cnt = 0;
+        blinkCnt = 0;
 
         powerUpReset();
 	}

@@ -61,8 +61,8 @@ public class animationControll : MonoBehaviour {
 		// exclusive, so 0 or 1.
 		if(!anim.IsPlaying(jump1.animation.name) && !anim.IsPlaying(jump2.animation.name))
 		{
-			int Jump=Random.Range(0, 2);
-			switch (Jump) 
+			int jumpClip=Random.Range(0, 2);
+			switch (jumpClip) 
 			{
 			case 0:
 				anim.Play(jump1.animation.name);

@@ -92,7 +92,7 @@ public class GameSystemsTests : GameSceneTest
 		Until(() => Find("HeroBoy") == null, 25);
 		Run("key Escape\nclick PauseRestart");
 		Assert.NotNull(Find("HeroBoy"));
-		Assert.Equal(0, Private<int>(hero, "cnt"));
+		Assert.Equal(0, Private<int>(hero, "blinkCnt"));
 	}
 
 	// The other goods: the crown hint also hides after 5 s; 5000 coins become 30 crowns and the
