@@ -263,8 +263,6 @@ public class Controller : MonoBehaviour {
         swapBut = GameObject.Find("Pause");
         pause = swapBut.GetComponent<Button>();
 
-        swapBut = GameObject.Find("jumpButton");
-
         // These values replace the collider shape set in the inspector.
         characterController.center = new Vector3(-0.03f, 0.85f, 0.46f);
         characterController.radius = 0.5f;

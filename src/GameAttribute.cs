@@ -12,7 +12,6 @@ public class GameAttribute : MonoBehaviour
 	public float speed = 7f;
 	public float coin;
 	public float dummyCoin;
-	public float decCoin;
 	public float distance;
 	public int life = 1;
 	public bool ageless;
@@ -52,7 +51,6 @@ public class GameAttribute : MonoBehaviour
 		distance = 0;
 		coin = 0;
 		dummyCoin = 0;
-		decCoin = 0;
 		life = 1;
 		relifeEnabled = false;
 		isPlaying = true;

@@ -504,20 +504,11 @@ public class GameControl : MonoBehaviour
 	{
 		Alert.SetActive(false);
 		GameAttribute.gameAttribute.isPlaying = false;
-		int totalCoins = gameDb.getTotalCoin();
-		int relifeCount = GameData.LoadRelifeCounte();
-		
-		float finaltotalCoins = 0;
 		GameoverScreen.SetActive(true);
-		finaltotalCoins = GameAttribute.gameAttribute.coin - GameAttribute.gameAttribute.decCoin;
-		if (finaltotalCoins <= 0)
-		{
-			finaltotalCoins = 0;
-		}
 		CurCoins.text = string.Empty+GameAttribute.gameAttribute.coin;
 		Total.text = string.Empty + gameDb.getTotalCoin();
-		CurDist.text = string.Empty + (int)GameAttribute.gameAttribute.distance + " M";;
-		Best.text = string.Empty + GameData.LoadDistance() + " M";;
+		CurDist.text = string.Empty + (int)GameAttribute.gameAttribute.distance + " M";
+		Best.text = string.Empty + GameData.LoadDistance() + " M";
 		if (!gameDb.getAdFree().Equals("true"))
 		{
 			showIntersAd();

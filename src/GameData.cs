@@ -29,11 +29,6 @@ public static class GameData
 		PlayerPrefs.SetInt("Distance", val);
 	}
 
-	public static int LoadRelifeCounte()
-	{
-		return PlayerPrefs.GetInt("RelifeCount", 0);
-	}
-
 	public static string LoadTutorial()
 	{
 		return gameDb.getTut();

@@ -294,7 +294,7 @@ public class ItemAnimateCtrl : MonoBehaviour
 		if (col.GetComponent<BoxCollider>() != null)
 		{					
 			yield return new WaitForSeconds(5);  						
-			col.GetComponent<BoxCollider>().enabled = true;;					
+			col.GetComponent<BoxCollider>().enabled = true;					
 		}
 		// Parks the object out of view at resetPos once the sequence finishes.
 		transform.position = resetPos;

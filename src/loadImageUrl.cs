@@ -25,8 +25,7 @@ public class loadImageUrl : MonoBehaviour {
 		WWW imageURLWWW = new WWW (url);
 		yield return imageURLWWW;
 		if (imageURLWWW.texture != null) {
-			Sprite sprite = new Sprite ();
-			sprite = Sprite.Create (imageURLWWW.texture, new Rect (0, 0, imageURLWWW.texture.width, imageURLWWW.texture.height), Vector2.zero);
+			Sprite sprite = Sprite.Create (imageURLWWW.texture, new Rect (0, 0, imageURLWWW.texture.width, imageURLWWW.texture.height), Vector2.zero);
 			GetComponent <Image>().sprite = sprite;
 		}
 		yield return null;
