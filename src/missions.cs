@@ -9,11 +9,11 @@ using UnityEngine.UI;
 public class missions : MonoBehaviour {
 	//CostantValues
 
-	private const int mission1Val=500;
 	/// <summary>
 	/// Targets for each level by number. Levels 15 and 27 have several targets, and all of them
 	/// must be met.
 	/// </summary>
+	private const int mission1Val=500;
 	private const int mission2Val=300;
 	private const int mission3Val=300;
 	private const int mission4Val=1;
