@@ -467,11 +467,7 @@ public class GameControl : MonoBehaviour
 		PauseScreen.SetActive(false);
 		GameoverScreen.SetActive(false);
 		Alert.SetActive(false);
-		if (musicToggle.isOn)
-			SoundManager.instance.Resume();
-		swapBut.active = true;
-		powerUpBut.active = true;
-		Pause.interactable = true;
+		restoreAfterRevive();
 		GameAttribute.gameAttribute.Pause(true);
 		StopAllCoroutines();
 		GameAttribute.gameAttribute.Relife();
@@ -489,13 +485,20 @@ public class GameControl : MonoBehaviour
 		Alert.SetActive(false);
 		PauseScreen.SetActive(false);
 		GameoverScreen.SetActive(false);
+		restoreAfterRevive();
+		GameAttribute.gameAttribute.Pause(true);
+		GameAttribute.gameAttribute.Relife();
+	}
+	/// <summary>
+	/// Brings back what ReviveFunc took away: the music, when its toggle is on, and the controls.
+	/// </summary>
+	void restoreAfterRevive()
+	{
 		if (musicToggle.isOn)
 			SoundManager.instance.Resume();
 		swapBut.active = true;
 		powerUpBut.active = true;
 		Pause.interactable = true;
-		GameAttribute.gameAttribute.Pause(true);
-		GameAttribute.gameAttribute.Relife();
 	}
 	/// <summary>
 	/// Shows final run stats and an interstitial unless the saved ad-free flag is exactly "true".
