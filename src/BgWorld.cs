@@ -24,7 +24,7 @@ public class BgWorld : MonoBehaviour
 	private const float layAhead = 100f;
 	// Pieces this far behind the player are removed.
 	private const float removeBehind = 30f;
-	// A move longer than this in one frame is a restart or a revive, not a run.
+	// A move longer than this in one frame is a restart, not a run.
 	private const float jumpBack = 15f;
 
 	private GameStyles hurdleStyles;
@@ -35,6 +35,7 @@ public class BgWorld : MonoBehaviour
 	private Vector3 cursor;
 	private Vector3 heading;
 	private Vector3 lastPos;
+	private int lastLife;
 	private bool restart = true;
 
 	// Set in Awake, because the laid pieces' ItemAnimateCtrl reads it.
@@ -51,13 +52,16 @@ public class BgWorld : MonoBehaviour
 		bgStyles.initBGStyles();
 		hero = player.GetComponent<Controller>();
 		lastPos = player.transform.position;
+		lastLife = GameAttribute.gameAttribute.life;
 	}
 
 	void Update()
 	{
 		Vector3 pos = player.transform.position;
-		// A new run or a revive puts the hero somewhere else: the old track goes and a new one is laid.
-		if ((pos - lastPos).magnitude > jumpBack)
+		// A new run puts the hero somewhere else, and a revive (life back from 0) may put it near
+		// where it died: either way the old track goes and a new one is laid.
+		int life = GameAttribute.gameAttribute.life;
+		if ((pos - lastPos).magnitude > jumpBack || life > lastLife)
 		{
 			foreach (GameObject piece in pieces)
 			{
@@ -67,6 +71,7 @@ public class BgWorld : MonoBehaviour
 			restart = true;
 		}
 		lastPos = pos;
+		lastLife = life;
 		// Patterns are laid as the hero runs: nothing comes toward it before Play, while paused or
 		// while a camera intro runs (a Restart replays them with the run still playing).
 		if (!hero.isPlaying || GameAttribute.gameAttribute.intro1Start || GameAttribute.gameAttribute.intro2Start)

@@ -463,6 +463,30 @@ public class GameSystemsTests : GameSceneTest
 		Assert.NotEmpty(pieces);
 	}
 
+	// A revive puts the hero at (0, 0, -20), here less than 15 from where it died: the old track
+	// still goes, and a new one is laid from there (style 1 without its left-lane pieces).
+	[Fact]
+	public void AReviveNearWhereTheHeroDiedLaysANewTrack()
+	{
+		gameDb.setTotalGems(10);
+		Load(true);
+		BaseStyleHurdles[] styles = BgWorld.instance.GetComponent<GameStyles>().StyleObj;
+		for (int i = 0; i < styles.Length; i++) if (i != 1) styles[i].chars.Clear();
+		styles[1].chars.RemoveAll(c => c.lane == 0);
+		Play();
+		Until(() => At.z > -31, 15);
+		Lay(16, -2.1f, 3);
+		Run("seconds 1");
+		Assert.Equal(0, game.life);
+		List<GameObject> pieces = Private<List<GameObject>>(BgWorld.instance, "pieces");
+		var old = new List<GameObject>(pieces);
+		Assert.Contains(old, p => p.transform.position.z > -20);
+		Run("click Revive\nframes 1");
+		Assert.All(old, p => Assert.True(p == null));
+		Assert.NotEmpty(pieces);
+		Assert.All(pieces, p => Assert.True(p.transform.position.z > 25));
+	}
+
 	// On the right lane beside the hero (a shield on): the tree loops idle until the runner
 	// is under 2 s away, then falls and shows its dust; the stone waits 6 up, unseen, then drops
 	// under gravity with its fire, lands, and parks at resetPos after its waits; the rock drops and
