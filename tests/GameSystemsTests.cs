@@ -24,6 +24,16 @@ public class GameSystemsTests : GameSceneTest
 		Host.Frames(1);
 	}
 
+	// Loads the scene with the level builder on and only style 1 of its hurdle table filled, which
+	// it returns.
+	static BaseStyleHurdles LoadStyle1()
+	{
+		Load(true);
+		BaseStyleHurdles[] styles = BgWorld.instance.GetComponent<GameStyles>().StyleObj;
+		for (int i = 0; i < styles.Length; i++) if (i != 1) styles[i].chars.Clear();
+		return styles[1];
+	}
+
 	// Waits out the camera intros, clicks Play and runs a frame (the hero lands on the floor).
 	static void Play()
 	{
@@ -422,9 +432,7 @@ public class GameSystemsTests : GameSceneTest
 	public void TheLevelBuilderLaysPatternsAheadAndRemovesThoseBehind()
 	{
 		gameDb.setTotalCoin(1000);
-		Load(true);
-		BaseStyleHurdles[] styles = BgWorld.instance.GetComponent<GameStyles>().StyleObj;
-		for (int i = 0; i < styles.Length; i++) if (i != 1) styles[i].chars.Clear();
+		LoadStyle1();
 		Until(() => hero.startCameraFollow, 15);
 		Assert.Null(Find("hur1"));
 		Run("click Play\nclick shield");
@@ -469,10 +477,7 @@ public class GameSystemsTests : GameSceneTest
 	public void AReviveNearWhereTheHeroDiedLaysANewTrack()
 	{
 		gameDb.setTotalGems(10);
-		Load(true);
-		BaseStyleHurdles[] styles = BgWorld.instance.GetComponent<GameStyles>().StyleObj;
-		for (int i = 0; i < styles.Length; i++) if (i != 1) styles[i].chars.Clear();
-		styles[1].chars.RemoveAll(c => c.lane == 0);
+		LoadStyle1().chars.RemoveAll(c => c.lane == 0);
 		Play();
 		Until(() => At.z > -31, 15);
 		Lay(16, -2.1f, 3);
